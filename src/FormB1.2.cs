@@ -1,9 +1,9 @@
 /*
  * Translates between the form's setting values and the controller's 100-byte settings image, sends
  * that image to the device, and drives a staged firmware flash. ConvertValuesToGiveToESC builds
- * the image field by field and passes it through four version-dependent helpers that edit the same
- * array. It then restores calibration and other pass-through bytes from either the defaults or the
- * bytes last read from the device, and SendFormattedSettingsToESC writes the result.
+ * the image field by field and restores calibration and other pass-through bytes from either the
+ * defaults or the bytes last read from the device. It then passes it through four version-dependent
+ * helpers that edit the same array, and SendFormattedSettingsToESC writes the result.
  * ConvertValuesTakenFromESC runs the reverse path with matching helpers, filling
  * formattedForTrackbarCurrentUserValues and several controls. Most branches depend on
  * strdeviceVersion parsing as a number and on strdeviceType; the firmware list is an OleDb table
@@ -13,7 +13,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CustomUIControls;
-using NUnit.Framework;
 using CustomMessageBox;
 using System.Threading;
 using System.Data.OleDb;
@@ -272,14 +271,6 @@ namespace SelnoMex
 
 			valuesToGiveToESC[this.brake_throttle_shift] = yy;
 			
-			// Each helper writes into and returns this same array, branching on strdeviceVersion.
-			// They run before the merge, so any index they set that the merge also assigns ends up
-			// with the merged value.
-			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Throttle_Minimum (valuesToGiveToESC);
-			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Brake_Minimum (valuesToGiveToESC);
-			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Active_Drag_Brake (valuesToGiveToESC);
-			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Per_Cell_Voltage (valuesToGiveToESC);
-           
 			/*************************************************************/
 			/********                MERGE WITH USER                *******/
 			/********             SAVED SETTINGS IF DESIRED         ******/
@@ -328,6 +319,14 @@ namespace SelnoMex
 				valuesToGiveToESC[unknown_23] = userUnformattedCurrentValues[unknown_23];
 			}
 			
+			// Each helper writes into and returns this same array, branching on strdeviceVersion.
+			// They run after the merge, because the settings newer versions keep in unknown_18 to
+			// unknown_23 would otherwise be replaced by the merged bytes.
+			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Throttle_Minimum (valuesToGiveToESC);
+			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Brake_Minimum (valuesToGiveToESC);
+			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Active_Drag_Brake (valuesToGiveToESC);
+			valuesToGiveToESC = this.ConvertValuesToGiveToESC_Per_Cell_Voltage (valuesToGiveToESC);
+           
 			return valuesToGiveToESC;
 		}
 		
@@ -1141,21 +1140,21 @@ namespace SelnoMex
 			dAdapter = new System.Data.OleDb.OleDbDataAdapter(selectQueryFirmware, myConn); 
 			dAdapter.SelectCommand.Parameters.AddWithValue("@esc_type", this.strdeviceType ?? string.Empty);
 			dset = new System.Data.DataSet(); 
-			// Mapping the default "Table" name to "Firmware" is what lets the "Firmware.column"
-			// paths below resolve.
+			// Mapping the default "Table" name to "Firmware" is what lets dset.Tables["Firmware"]
+			// below find the rows.
 			dAdapter.TableMappings.Add("Table", "Firmware");
 			dAdapter.Fill(dset); 
-			// The combo box and the text boxes share this DataViewManager and the "Firmware" path,
-			// so they follow the same current row: choosing a release shows its esc_name,
-			// data1-data3 and default_key.
+			// The combo box and the text boxes share the "Firmware" table, so they follow the same
+			// current row: choosing a release shows its esc_name, data1-data3 and default_key.
+			// (Mono's combo box does not resolve a "Firmware.column" path on the DataViewManager.)
 			dviewmanager = dset.DefaultViewManager; 
-			this.comboBoxFirmwareVersions.DataSource = dviewmanager;
-			this.comboBoxFirmwareVersions.DisplayMember = "Firmware.release_version";
-			this.textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-			this.textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-			this.textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-			this.textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-			this.textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+			this.comboBoxFirmwareVersions.DataSource = dset.Tables["Firmware"];
+			this.comboBoxFirmwareVersions.DisplayMember = "release_version";
+			this.textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");
+			this.textBoxData1.DataBindings.Add("Text", dset.Tables["Firmware"], "data1");
+			this.textBoxData2.DataBindings.Add("Text", dset.Tables["Firmware"], "data2");
+			this.textBoxData3.DataBindings.Add("Text", dset.Tables["Firmware"], "data3");
+			this.textBoxDefaultKey.DataBindings.Add("Text", dset.Tables["Firmware"], "default_key");
 			this.myConn.Close();
 
 			this.buttonDoUpdate.Enabled = true;

@@ -154,33 +154,19 @@ namespace SelnoMex
         #region Window Button Clicks
 
             /// <summary>
-            /// Lets the user pick a .car file and opens it with a StreamReader that is closed
-            /// straight after it is created, so the form's values are left as they were. An
-            /// exception from opening, such as a missing file or denied access, is shown in a
-            /// message box instead of propagating.
+            /// Lets the user pick a .car file through UserProfile and shows its settings; Apply
+            /// writes them. An exception, such as a file of another form, is shown in a message box
+            /// instead of propagating.
             /// </summary>
             private void buttonLoadProfile_Click(object sender, EventArgs e)
             {
-                OpenFileDialog ofd = new OpenFileDialog();
-                ofd.Filter = "User Profiles (*.car)|*.car";
-                ofd.FilterIndex = 1;
-                // RestoreDirectory makes the dialog put the process's current directory back when
-                // it closes, so browsing in the dialog does not shift relative paths used
-                // elsewhere.
-                ofd.RestoreDirectory = true;
-
-                if (ofd.ShowDialog() == DialogResult.OK)
+                try
                 {
-                    string selectedFile = ofd.FileName;
-                    try
-                    {
-                        StreamReader reader = new StreamReader(selectedFile);
-                        reader.Close();
-                    }
-                    catch (Exception exception)
-                    {
-                        MessageBox.Show("Error: " + exception.Message);
-                    }
+                    DoAllTheStuffThatTheLoadSetupButtonNormallyDoes();
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show("Error: " + exception.Message);
                 }
             }
 
@@ -237,30 +223,19 @@ namespace SelnoMex
             }
 
             /// <summary>
-            /// Creates the chosen .car file, or truncates it if it exists, through a StreamWriter
-            /// that is closed without writing, so the file ends up empty. Errors such as a
-            /// read-only path are reported in a message box.
+            /// Saves the window's settings to a .car file UserProfile asks for. Errors such as a
+            /// setting that cannot be converted are reported in a message box.
             /// </summary>
             private void buttonSaveProfile_Click(object sender, EventArgs e)
             {
-                SaveFileDialog sfd = new SaveFileDialog();
-                sfd.Filter = "User Profiles (*.car)|*.car";
-                sfd.FilterIndex = 1;
-                sfd.RestoreDirectory = true;
-
-                if (sfd.ShowDialog() == DialogResult.OK)
+                try
                 {
-                    string selectedFile = sfd.FileName;
-                    try
-                    {
-                        
-                        StreamWriter writer = new StreamWriter(selectedFile);
-                        writer.Close();
-                    }
-                    catch (Exception exception)
-                    {
-                        MessageBox.Show("Error: " + exception.Message);
-                    }
+                    bool isItExport = false;
+                    DoAllTheStuffThatTheSaveProfileButtonDoes(isItExport);
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show("Error: " + exception.Message);
                 }
             }
 

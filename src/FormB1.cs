@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Threading;
 using Microsoft.Win32;
-using System.Management;
 namespace SelnoMex
 {
    public partial class FormB1 : System.Windows.Forms.Form

@@ -4,8 +4,9 @@
  * form reads the device's type and version string, and it only opens the editor for listed types
  * at version 276 or above. In that case it pulls the stored profile bytes from the matching FormR1
  * and places one SettingComponentDrag on the Curves tab. Any other result leaves demoMode set. On
- * closing, demo mode restarts controller detection in FormHW, while editor mode disposes the drag
- * control and hands the type and version back to FormR1.
+ * closing, a window opened from FormB1 shows FormB1 again, demo mode restarts controller detection
+ * in FormHW, while editor mode disposes the drag control and hands the type and version back to
+ * FormR1.
  */
 using System;
 using System.Drawing;
@@ -217,6 +218,8 @@ namespace SelnoMex.CurveLib
 		{
 			InitializeComponent();
 			frmB1 = frm;
+			_stateMgr = frm._stateMgr;
+			_commDev = frm._commDev;
 		}
 		//Contstructor Called by FormTechReg
 		public FormTP(int customProfile, StateManager sm)
@@ -350,6 +353,11 @@ namespace SelnoMex.CurveLib
 			{
 				//Pass... Window is just the Throttle Curve Viewer in edocker
 			
+			}else if(frmB1 != null)
+			{
+				//FormB1 hid itself to open this window; it shows again unless it has closed
+				if(!frmB1.IsDisposed)
+					frmB1.Visible = true;
 			}else if(demoMode == true)
 			{
 				// The parameterless lookup returns the form that is cast to FormHW; its skins are
