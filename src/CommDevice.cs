@@ -1,0 +1,141 @@
+using System;
+using System.Text;
+
+namespace SelnoMex
+{
+	/// <summary>
+	/// The link to a controller. A derived class moves single packets (WritePacket, ReadPacket);
+	/// this class speaks the controller's protocol over them: each call is one or more
+	/// transactions of one request and one reply, run under one lock, because the forms'
+	/// connection watchers use the link from background threads while the UI uses it too.
+	/// Every failure is raised as CommException.
+	/// </summary>
+	public abstract class CommDevice
+	{
+		private readonly object _transactionLock = new object();
+
+		protected abstract void WritePacket(Packet p);
+		protected abstract Packet ReadPacket();
+		public abstract void Flush();
+		public abstract void Close();
+		public abstract void Open();
+		public abstract string GetName();
+		protected abstract bool AbsIsValid();
+
+		/// <summary>
+		/// Sends one request and returns the reply, which must carry the same command and a
+		/// status of 0.
+		/// </summary>
+		protected Packet Transact(PacketTypes type, int block, byte[] data, int start)
+		{
+			Packet request = new Packet(type);
+			request.Block = block;
+			if (data != null)
+			{
+				request.Data[4] = Packet.DataLength;
+				Array.Copy(data, start, request.Data, Packet.DataStart, Packet.DataLength);
+			}
+			lock (_transactionLock)
+			{
+				WritePacket(request);
+				Packet reply = ReadPacket();
+				if (reply.Type != type || reply.Data[1] != 0)
+					throw new CommException("The controller refused " + type);
+				return reply;
+			}
+		}
+
+		/// <summary>
+		/// Reads a text the controller keeps, eight characters a block, up to the first block
+		/// that holds fewer.
+		/// </summary>
+		private string GetText(PacketTypes type)
+		{
+			StringBuilder text = new StringBuilder();
+			for (int block = 0; ; block++)
+			{
+				Packet reply = Transact(type, block, null, 0);
+				int count = reply.Data[4];
+				text.Append(Encoding.ASCII.GetString(reply.Data, Packet.DataStart, count));
+				if (count < Packet.DataLength)
+					return text.ToString();
+			}
+		}
+
+		private byte[] GetBlock(PacketTypes type, int block)
+		{
+			byte[] values = new byte[Packet.DataLength];
+			Array.Copy(Transact(type, block, null, 0).Data, Packet.DataStart, values, 0, Packet.DataLength);
+			return values;
+		}
+
+		/// <summary>
+		/// True when the controller answers a ping within the given number of tries.
+		/// </summary>
+		public bool IsConnected(int tries)
+		{
+			for (int i = 0; i < tries; i++)
+			{
+				lock (_transactionLock)
+				{
+					if (AbsIsValid())
+						return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>The 4-character type and 3-digit version, e.g. "R2TM276".</summary>
+		public string GetBootloaderVersion()
+		{
+			return GetText(PacketTypes.getBootloaderVersion);
+		}
+
+		public string GetSerialNumber()
+		{
+			return GetText(PacketTypes.getSerialNumber);
+		}
+
+		public string GetOnTime()
+		{
+			return GetText(PacketTypes.getOnTime);
+		}
+
+		public string GetDateStamp()
+		{
+			return GetText(PacketTypes.getDateStamp);
+		}
+
+		/// <summary>Eight bytes of the settings image, block 0 holding bytes 0-7.</summary>
+		public byte[] GetProgramValues(int block)
+		{
+			return GetBlock(PacketTypes.getProgramValues, block);
+		}
+
+		public void SetProgramValues(int block, byte[] values, int start)
+		{
+			Transact(PacketTypes.setProgramValues, block, values, start);
+		}
+
+		public void EraseProgramValues()
+		{
+			Transact(PacketTypes.eraseProgramValues, 0, null, 0);
+		}
+
+		/// <summary>Eight bytes of the throttle tables, block 0 holding bytes 0-7.</summary>
+		public byte[] GetThrottleValues(int block)
+		{
+			return GetBlock(PacketTypes.getThrottleValues, block);
+		}
+
+		public void SetThrottleValues(int block, byte[] values, int start)
+		{
+			Transact(PacketTypes.setThrottleValues, block, values, start);
+		}
+
+		public void EraseThrottleValues()
+		{
+			Transact(PacketTypes.eraseThrottleValues, 0, null, 0);
+		}
+	}
+}
