@@ -16,6 +16,12 @@ namespace SelnoMex
 		eraseProgramValues,
 		getThrottleValues,
 		setThrottleValues,
-		eraseThrottleValues
+		eraseThrottleValues,
+		eraseFlash,
+		writeFlash,
+		rebootHoldDataLow,
+		getLoggedDataLength,
+		getLoggedData,
+		eraseLoggedData
 	}
 }
