@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CustomMessageBox;
+using NUnit.Framework;
+
+namespace SelnoMex.Tests
+{
+	[TestFixture, Apartment(ApartmentState.STA)]
+	public class DialogsTests
+	{
+		/// <summary>
+		/// Once a form that matches is open, answers it on the UI thread (from inside its modal loop).
+		/// </summary>
+		static void WhenOpen(Func<Form, bool> match, Action<Form> answer)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+				if (form == null)
+					return;
+				timer.Stop();
+				timer.Dispose();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		static IEnumerable<Control> All(Control c)
+		{
+			return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+		}
+
+		static void Click(Form form, string button)
+		{
+			All(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+		}
+
+		/// <summary>
+		/// Types path into the open file dialog's name box and presses Save/Open, or Cancel when path is null.
+		/// </summary>
+		static void AnswerFileDialog(string path)
+		{
+			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+			{
+				if (path == null)
+				{
+					Click(f, "Cancel");
+					return;
+				}
+				All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				((Button)f.AcceptButton).PerformClick();
+			});
+		}
+
+		[Test]
+		public void MyMessageBoxAnswersOkAndCancel()
+		{
+			WhenOpen(f => f is MyMessageBox, f => Click(f, "OK"));
+			Assert.AreEqual("1", MyMessageBox.ShowBox("Apply the selected settings \nto the Speed Control?", 192, 192, 192));
+			WhenOpen(f => f is MyMessageBox, f => Click(f, "Cancel"));
+			Assert.AreEqual("2", MyMessageBox.ShowBox("Apply?", 255, 0, 0));
+		}
+
+		[Test]
+		public void TimedMyMessageBoxClosesItselfAlsoFromABackgroundThread()
+		{
+			var watch = Stopwatch.StartNew();
+			Assert.AreEqual("1", MyMessageBox.ShowBox(1, "Settings Saved!", 192, 192, 192));
+			Assert.That(watch.ElapsedMilliseconds, Is.InRange(900, 5000));
+
+			// As ThreadTask1..5: the box runs on a worker while the UI thread waits in Join.
+			string result = null;
+			var worker = new Thread(() => result = MyMessageBox.ShowBox(1, "Reading Settings.....", 192, 192, 192));
+			worker.IsBackground = true;
+			watch.Restart();
+			worker.Start();
+			Assert.IsTrue(worker.Join(10000), "the timed box didn't close while the UI thread waited");
+			Assert.AreEqual("1", result);
+			Assert.That(watch.ElapsedMilliseconds, Is.GreaterThanOrEqualTo(900));
+		}
+
+		[Test]
+		public void LEDValueChooserMapsEveryListEntryIntoTheStepTable()
+		{
+			// FormR1.6.cs's tables with FormR1's bounds, FormR1.3.cs/FormR1.4.cs's lists.
+			string[] oneOrTwo = { "LED 7", "LED 6&7", "LED 6", "LED 5&6", "LED 5", "LED 4&5", "LED 4", "LED 3&4", "LED 3", "LED 2&3", "LED 2", "LED 1&2", "LED 1" };
+			string[] single = { "LED 7", "LED 6", "LED 5", "LED 4", "LED 3", "LED 2", "LED 1" };
+			// The timing menu lists its presets lowest first; turned over here like the LED lists.
+			string[] timing = { "Neutral", "2.5T", "3.5T", "4.5T", "5.5T", "6.5T", "7.5T", "8.5T", "9.5T", "10.5T", "13.5T", "17.5T", "21.5T" };
+			Array.Reverse(timing);
+			int[] dbVals = { 1, 8, 17, 25, 33, 42, 50, 58, 67, 75, 83, 92, 100 };
+			int[] nwVals = { 0, 8, 16, 24, 32, 40, 48, 54, 62, 70, 78, 86, 94, 100 };
+			int[] pcVals = { 0, 5, 10, 15, 20, 25, 30, 35, 40, 45, 50, 55, 60 };
+			int[] clVals = { 1, 2, 3, 4, 5, 5, 7, 8, 9, 10 };
+			int[] taVals = { 0, 8, 16, 24, 32, 40, 48, 56, 64, 72, 80, 88, 30 };
+			var cases = new[]
+			{
+				Tuple.Create("oneortwo", dbVals, oneOrTwo), Tuple.Create("oneortwo", nwVals, oneOrTwo),
+				Tuple.Create("oneortwo", pcVals, oneOrTwo), Tuple.Create("singlestep", clVals, single),
+				Tuple.Create("timing", taVals, timing),
+			};
+			foreach (var c in cases)
+			{
+				int[] got = c.Item3.Select(s => new LEDValueChooser(c.Item1, c.Item2, s).GetArrayValueCorrespondingToSelection()).ToArray();
+				Assert.AreEqual(c.Item2.Last(), got.First(), c.Item1 + ": top entry");
+				Assert.AreEqual(c.Item2.First(), got.Last(), c.Item1 + ": bottom entry");
+				for (int i = 0; i < got.Length; i++)
+					Assert.That(got[i], Is.InRange(c.Item2.First(), c.Item2.Last()), c.Item1 + " " + c.Item3[i]);
+			}
+			Assert.AreEqual(50, new LEDValueChooser("oneortwo", dbVals, "LED 4").GetArrayValueCorrespondingToSelection());
+			Assert.AreEqual(42, new LEDValueChooser("oneortwo", dbVals, "LED 3&4").GetArrayValueCorrespondingToSelection());
+			Assert.AreEqual(4, new LEDValueChooser("singlestep", clVals, "LED 3").GetArrayValueCorrespondingToSelection());
+			Assert.AreEqual(16, new LEDValueChooser("timing", taVals, "3.5T").GetArrayValueCorrespondingToSelection());
+			Assert.AreEqual(12, new LEDValueChooser("oneortwo", new[] { 12 }, "LED 7").GetArrayValueCorrespondingToSelection(), "FormB1's one-value tables");
+			Assert.AreEqual(1, new LEDValueChooser("oneortwo", dbVals, "On Board DB LEDs").GetArrayValueCorrespondingToSelection());
+		}
+
+		[TestCase(true)]
+		[TestCase(false)]
+		public void UserProfileSavesAndLoadsBack(bool encoded)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "selnomex-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			string path = Path.Combine(dir, "club race.car");
+			string setup = "notes~Pat~Buggy~Clay~2S~13.5T~30~12.5~86/22~R2TM";
+			byte[] settings = Enumerable.Range(0, 100).Select(i => (byte)(i * 37)).ToArray();
+			try
+			{
+				var saved = new UserProfile(setup, settings, "R2TM");
+				saved.SetSaveUserProfileDataEncryption(encoded);
+				AnswerFileDialog(path);
+				saved.SaveUserProfileData(false);
+				Assert.AreEqual(!encoded, File.ReadAllText(path).Contains("R2TM"), "encoded files don't show the setup");
+
+				byte[] into = new byte[100];
+				var loaded = new UserProfile("before", into, "R2TM");
+				AnswerFileDialog(null);
+				loaded.GetUserProfileData();
+				Assert.AreEqual("before", loaded.GetSetup, "cancelled");
+				AnswerFileDialog(path);
+				loaded.GetUserProfileData();
+				Assert.AreEqual(setup, loaded.GetSetup);
+				CollectionAssert.AreEqual(settings, into);
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+	}
+}
