@@ -137,5 +137,53 @@ namespace SelnoMex
 		{
 			Transact(PacketTypes.eraseThrottleValues, 0, null, 0);
 		}
+
+		#region Flash: erase, write firmware images, restart
+
+		/// <summary>Clears the controller's whole flash memory (every byte becomes 0xFF).</summary>
+		public void EraseFlash()
+		{
+			Transact(PacketTypes.eraseFlash, 0, null, 0);
+		}
+
+		/// <summary>
+		/// Writes a firmware image into the flash: each data record as writeFlash packets that
+		/// carry the flash address in the block field and eight bytes, the end of a record padded
+		/// with 0xFF (programming 0xFF leaves a flash byte as it is); the end-of-file record as a
+		/// writeFlash packet without data, which tells the controller that the image is complete.
+		/// Other records need no packet. An address beyond the block field's 16 bits throws
+		/// CommException.
+		/// </summary>
+		public void UploadHexRecords(HexRecord[] records)
+		{
+			foreach (HexRecord record in records)
+			{
+				if (record.Type == HexRecord.EndOfFileRecord)
+					Transact(PacketTypes.writeFlash, 0, null, 0);
+				if (record.Type != HexRecord.DataRecord)
+					continue;
+				for (int offset = 0; offset < record.Data.Length; offset += Packet.DataLength)
+				{
+					int address = record.Address + offset;
+					if (address > 0xFFFF)
+						throw new CommException("Flash address " + address.ToString("X") + " is out of reach");
+					byte[] chunk = new byte[Packet.DataLength];
+					for (int i = 0; i < chunk.Length; i++)
+						chunk[i] = offset + i < record.Data.Length ? record.Data[offset + i] : (byte)0xFF;
+					Transact(PacketTypes.writeFlash, address, chunk, 0);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Restarts the controller with its data line held low, so that it stays in its
+		/// bootloader; it answers again once restarted.
+		/// </summary>
+		public void RebootHoldDataLow()
+		{
+			Transact(PacketTypes.rebootHoldDataLow, 0, null, 0);
+		}
+
+		#endregion
 	}
 }

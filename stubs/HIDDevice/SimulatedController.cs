@@ -149,6 +149,12 @@ namespace SelnoMex.HIDDevice
 		{
 			switch (command)
 			{
+				case PacketTypes.eraseFlash:
+					return EraseFlash();
+				case PacketTypes.writeFlash:
+					return WriteFlash(block, request);
+				case PacketTypes.rebootHoldDataLow:
+					return Restart();
 				case PacketTypes.pingDevice:
 					return true;
 				case PacketTypes.getBootloaderVersion:
@@ -174,6 +180,104 @@ namespace SelnoMex.HIDDevice
 			}
 			return false;
 		}
+
+		#region Flash memory: erase, write, restart into the firmware it holds
+
+		/// <summary>Size of the flash memory, 8 KB.</summary>
+		public const int FlashSize = 0x2000;
+
+		/// <summary>
+		/// Where a main firmware image carries the identity it makes the controller report: 7
+		/// ASCII characters, a 4-character type and a 3-digit version, e.g. "R2TM278".
+		/// </summary>
+		public const int IdentityAddress = 0x1FF8;
+
+		private byte[] _flash;
+
+		private string FlashFile
+		{
+			get { return Path.ChangeExtension(_file, ".flash"); }
+		}
+
+		/// <summary>The flash memory, kept in a file beside the memory file.</summary>
+		public byte[] Flash
+		{
+			get
+			{
+				if (_flash == null && File.Exists(FlashFile))
+					_flash = File.ReadAllBytes(FlashFile);
+				else if (_flash == null)
+				{
+					_flash = new byte[FlashSize];
+					for (int i = 0; i < FlashSize; i++)
+						_flash[i] = 0xFF;
+				}
+				return _flash;
+			}
+		}
+
+		private bool EraseFlash()
+		{
+			for (int i = 0; i < Flash.Length; i++)
+				Flash[i] = 0xFF;
+			SaveFlash();
+			return true;
+		}
+
+		/// <summary>
+		/// Eight bytes programmed at the address in the block field: as in real flash,
+		/// programming only clears bits, so a 0xFF leaves a byte as it was, and bytes past the end
+		/// of the memory must be 0xFF. A request without data marks the end of an image, and the
+		/// controller restarts, into the new firmware when the image was a main one.
+		/// </summary>
+		private bool WriteFlash(int address, byte[] request)
+		{
+			if (request[4] == 0)
+				return Restart();
+			if (address >= FlashSize)
+				return false;
+			for (int i = 0; i < Packet.DataLength; i++)
+			{
+				byte value = request[Packet.DataStart + i];
+				if (address + i < FlashSize)
+					Flash[address + i] &= value;
+				else if (value != 0xFF)
+					return false;
+			}
+			SaveFlash();
+			return true;
+		}
+
+		/// <summary>
+		/// The controller restarts: when its flash holds a main firmware image, it reports the
+		/// identity that image carries from then on; otherwise it keeps the one it had.
+		/// </summary>
+		private bool Restart()
+		{
+			if (HasFirmwareIdentity())
+			{
+				Identity = Encoding.ASCII.GetString(Flash, IdentityAddress, 7);
+				Save();
+			}
+			return true;
+		}
+
+		private bool HasFirmwareIdentity()
+		{
+			string text = Encoding.ASCII.GetString(Flash, IdentityAddress, 7);
+			for (int i = 0; i < text.Length; i++)
+				if (!(i < 4 ? char.IsUpper(text[i]) || char.IsDigit(text[i]) : char.IsDigit(text[i])))
+					return false;
+			return true;
+		}
+
+		private void SaveFlash()
+		{
+			Directory.CreateDirectory(_folder);
+			File.WriteAllBytes(FlashFile, Flash);
+		}
+
+		#endregion
 
 		private static bool ReadText(string text, int block, byte[] reply)
 		{
