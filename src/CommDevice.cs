@@ -137,5 +137,40 @@ namespace SelnoMex
 		{
 			Transact(PacketTypes.eraseThrottleValues, 0, null, 0);
 		}
+
+		/// <summary>Bytes in the controller's data log, 0 when it is empty.</summary>
+		public int GetLoggedDataLength()
+		{
+			byte[] reply = Transact(PacketTypes.getLoggedDataLength, 0, null, 0).Data;
+			int at = Packet.DataStart;
+			return reply[at] | (reply[at + 1] << 8) | (reply[at + 2] << 16) | (reply[at + 3] << 24);
+		}
+
+		/// <summary>
+		/// Reads the first length bytes of the data log, eight a block. After each block
+		/// currentStep holds the bytes read so far and progress is called; when progress is a
+		/// control's method it runs on that control's thread, as it updates controls.
+		/// </summary>
+		public byte[] GetLoggedData(int length, System.Windows.Forms.MethodInvoker progress, ref int currentStep)
+		{
+			byte[] data = new byte[length];
+			System.Windows.Forms.Control owner = progress.Target as System.Windows.Forms.Control;
+			for (int read = 0; read < length; read += Packet.DataLength)
+			{
+				Packet reply = Transact(PacketTypes.getLoggedData, read / Packet.DataLength, null, 0);
+				Array.Copy(reply.Data, Packet.DataStart, data, read, Math.Min(Packet.DataLength, length - read));
+				currentStep = Math.Min(read + Packet.DataLength, length);
+				if (owner != null && owner.InvokeRequired)
+					owner.Invoke(progress);
+				else
+					progress();
+			}
+			return data;
+		}
+
+		public void EraseLoggedData()
+		{
+			Transact(PacketTypes.eraseLoggedData, 0, null, 0);
+		}
 	}
 }

@@ -2,8 +2,8 @@
  * Form that downloads the controller's run log on a worker thread and erases it. Status fields are
  * shared between that thread and the UI, and UpdateGUI copies them onto the controls. After
  * download, ParseDownloadedData picks the conversion constants from the first four characters of
- * the version string. It then parses the bytes into sessions and graphs them. SaveSessions writes
- * sessions to a CSV file with the model and drive settings.
+ * the version string. It then parses the bytes into sessions and graphs them. SaveSessions, behind
+ * the Save button, writes the last download's sessions to a CSV file with the model and drive settings.
  */
 using System;
 using System.Drawing;
@@ -34,6 +34,7 @@ namespace SelnoMex
 		#endregion
 		#region Logged Data Label Constants
 		private byte[] _loggedData					= null;
+		private Data.Session[] _sessions			= null;
 		private string _esc							= "TEST";
 		private int _numPoles						= 4;
 		private double _gearRatio					= 1;
@@ -52,8 +53,9 @@ namespace SelnoMex
 		private string _dateStampString				= "Not Connected";
 		private string _timeLogString				= "Not Connected";
 		/// <summary>
-		/// Only its first four characters pick the model; the default "Not Connected" matches none
-		/// of the codes, so parsing then takes the unknown-model branch.
+		/// The controller's identity, read when the form opens. Only its first four characters
+		/// pick the model; the default "Not Connected" matches none of the codes, so parsing then
+		/// takes the unknown-model branch.
 		/// </summary>
 		private string _dragonslVersionString		= "Not Connected";
 		private string _currentTaskString			= "Waiting for Connection...";
@@ -81,12 +83,236 @@ namespace SelnoMex
 		private System.Windows.Forms.Label _dateStamp;
 		private System.Windows.Forms.Label _timeLog;
 		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Button saveButton;
 		public static bool _debugMode = true;
 		private System.ComponentModel.Container components = null;
 
 		public DataLogParser(CommDevice cd)
 		{
 			_commDev = cd;
+			InitializeComponent();
+			ReadController();
+			UpdateGUI();
+		}
+
+		private void InitializeComponent()
+		{
+			this._connectionPanel = new System.Windows.Forms.Panel();
+			this.label1 = new System.Windows.Forms.Label();
+			this._linkVersion = new System.Windows.Forms.Label();
+			this.label3 = new System.Windows.Forms.Label();
+			this._escVersion = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this._serialNumber = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this._dateStamp = new System.Windows.Forms.Label();
+			this.label6 = new System.Windows.Forms.Label();
+			this._timeLog = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this._currentTask = new System.Windows.Forms.Label();
+			this._updateProgress = new System.Windows.Forms.ProgressBar();
+			this.downloadButton = new System.Windows.Forms.Button();
+			this.saveButton = new System.Windows.Forms.Button();
+			this.eraseButton = new System.Windows.Forms.Button();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.groupBox4 = new System.Windows.Forms.GroupBox();
+			this.groupBox1.SuspendLayout();
+			this.groupBox2.SuspendLayout();
+			this.groupBox4.SuspendLayout();
+			this.SuspendLayout();
+			//
+			// groupBox1
+			//
+			this.groupBox1.Controls.Add(this._connectionPanel);
+			this.groupBox1.Controls.Add(this.label1);
+			this.groupBox1.Controls.Add(this._linkVersion);
+			this.groupBox1.Location = new System.Drawing.Point(8, 8);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(384, 48);
+			this.groupBox1.Text = "HotWire";
+			//
+			// _connectionPanel
+			//
+			this._connectionPanel.Location = new System.Drawing.Point(12, 20);
+			this._connectionPanel.Name = "_connectionPanel";
+			this._connectionPanel.Size = new System.Drawing.Size(16, 16);
+			//
+			// label1
+			//
+			this.label1.Location = new System.Drawing.Point(40, 20);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(96, 18);
+			this.label1.Text = "Link:";
+			//
+			// _linkVersion
+			//
+			this._linkVersion.Location = new System.Drawing.Point(140, 20);
+			this._linkVersion.Name = "_linkVersion";
+			this._linkVersion.Size = new System.Drawing.Size(232, 18);
+			//
+			// groupBox2
+			//
+			this.groupBox2.Controls.Add(this.label3);
+			this.groupBox2.Controls.Add(this._escVersion);
+			this.groupBox2.Controls.Add(this.label2);
+			this.groupBox2.Controls.Add(this._serialNumber);
+			this.groupBox2.Controls.Add(this.label4);
+			this.groupBox2.Controls.Add(this._dateStamp);
+			this.groupBox2.Controls.Add(this.label6);
+			this.groupBox2.Controls.Add(this._timeLog);
+			this.groupBox2.Location = new System.Drawing.Point(8, 62);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(384, 112);
+			this.groupBox2.Text = "Speed Control";
+			//
+			// label3
+			//
+			this.label3.Location = new System.Drawing.Point(12, 20);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(124, 18);
+			this.label3.Text = "Version:";
+			//
+			// _escVersion
+			//
+			this._escVersion.Location = new System.Drawing.Point(140, 20);
+			this._escVersion.Name = "_escVersion";
+			this._escVersion.Size = new System.Drawing.Size(232, 18);
+			//
+			// label2
+			//
+			this.label2.Location = new System.Drawing.Point(12, 42);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(124, 18);
+			this.label2.Text = "Serial Number:";
+			//
+			// _serialNumber
+			//
+			this._serialNumber.Location = new System.Drawing.Point(140, 42);
+			this._serialNumber.Name = "_serialNumber";
+			this._serialNumber.Size = new System.Drawing.Size(232, 18);
+			//
+			// label4
+			//
+			this.label4.Location = new System.Drawing.Point(12, 64);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(124, 18);
+			this.label4.Text = "Date Stamp:";
+			//
+			// _dateStamp
+			//
+			this._dateStamp.Location = new System.Drawing.Point(140, 64);
+			this._dateStamp.Name = "_dateStamp";
+			this._dateStamp.Size = new System.Drawing.Size(232, 18);
+			//
+			// label6
+			//
+			this.label6.Location = new System.Drawing.Point(12, 86);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(124, 18);
+			this.label6.Text = "On Time:";
+			//
+			// _timeLog
+			//
+			this._timeLog.Location = new System.Drawing.Point(140, 86);
+			this._timeLog.Name = "_timeLog";
+			this._timeLog.Size = new System.Drawing.Size(232, 18);
+			//
+			// groupBox4
+			//
+			this.groupBox4.Controls.Add(this.label5);
+			this.groupBox4.Controls.Add(this._currentTask);
+			this.groupBox4.Controls.Add(this._updateProgress);
+			this.groupBox4.Controls.Add(this.downloadButton);
+			this.groupBox4.Controls.Add(this.saveButton);
+			this.groupBox4.Controls.Add(this.eraseButton);
+			this.groupBox4.Location = new System.Drawing.Point(8, 180);
+			this.groupBox4.Name = "groupBox4";
+			this.groupBox4.Size = new System.Drawing.Size(384, 112);
+			this.groupBox4.Text = "Data Log";
+			//
+			// label5
+			//
+			this.label5.Location = new System.Drawing.Point(12, 22);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(44, 18);
+			this.label5.Text = "Task:";
+			//
+			// _currentTask
+			//
+			this._currentTask.Location = new System.Drawing.Point(60, 22);
+			this._currentTask.Name = "_currentTask";
+			this._currentTask.Size = new System.Drawing.Size(312, 18);
+			//
+			// _updateProgress
+			//
+			this._updateProgress.Location = new System.Drawing.Point(12, 46);
+			this._updateProgress.Name = "_updateProgress";
+			this._updateProgress.Size = new System.Drawing.Size(360, 20);
+			//
+			// downloadButton
+			//
+			this.downloadButton.Location = new System.Drawing.Point(12, 76);
+			this.downloadButton.Name = "downloadButton";
+			this.downloadButton.Size = new System.Drawing.Size(110, 26);
+			this.downloadButton.Text = "Download";
+			this.downloadButton.Click += new System.EventHandler(this.downloadButton_Click);
+			//
+			// saveButton
+			//
+			this.saveButton.Location = new System.Drawing.Point(137, 76);
+			this.saveButton.Name = "saveButton";
+			this.saveButton.Size = new System.Drawing.Size(110, 26);
+			this.saveButton.Text = "Save";
+			this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
+			//
+			// eraseButton
+			//
+			this.eraseButton.Location = new System.Drawing.Point(262, 76);
+			this.eraseButton.Name = "eraseButton";
+			this.eraseButton.Size = new System.Drawing.Size(110, 26);
+			this.eraseButton.Text = "Erase";
+			this.eraseButton.Click += new System.EventHandler(this.eraseButton_Click);
+			//
+			// DataLogParser
+			//
+			// Closed is not wired to Form1_Closed: ending the process would take the settings window
+			// that opened this one with it.
+			this.ClientSize = new System.Drawing.Size(400, 300);
+			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.groupBox2);
+			this.Controls.Add(this.groupBox4);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.MaximizeBox = false;
+			this.Name = "DataLogParser";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Data Logs";
+			this.groupBox1.ResumeLayout(false);
+			this.groupBox2.ResumeLayout(false);
+			this.groupBox4.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// Reads the controller's identity, serial number, date stamp and on-time into the fields
+		/// UpdateGUI shows. When the controller does not answer, they stay "Not Connected".
+		/// </summary>
+		private void ReadController()
+		{
+			try
+			{
+				_dragonslVersionString = _commDev.GetBootloaderVersion();
+				_bootloaderVersionString = _dragonslVersionString;
+				_serialNumberString = _commDev.GetSerialNumber();
+				_dateStampString = _commDev.GetDateStamp();
+				_timeLogString = _commDev.GetOnTime();
+				_linkVersionString = _commDev.GetName();
+				_connected = true;
+				_currentTaskString = "Ready...";
+			}
+			catch (CommException)
+			{
+			}
 		}
 
 		/// <summary>
@@ -119,6 +345,7 @@ namespace SelnoMex
 			_dateStamp.Text = _dateStampString;
 			_timeLog.Text = _timeLogString;
 			_currentTask.Text = _currentTaskString;
+			saveButton.Enabled = _sessions != null;
 
 			_updateProgress.Minimum			= 0;
 			_updateProgress.Maximum			= _maxSteps;
@@ -183,6 +410,11 @@ namespace SelnoMex
 			this.Invoke(new MethodInvoker(this.UpdateGUI));
 		}
 
+		private void saveButton_Click(object sender, System.EventArgs e)
+		{
+			SaveSessions(_sessions);
+		}
+
 		private void DownloadLoggedDataThread()
 		{
 			try
@@ -230,7 +462,8 @@ namespace SelnoMex
 		private void ParseDownloadedData()
 		{
 			// A null buffer means the read failed, while an empty one means the controller had no
-			// log; each gets its own message.
+			// log; each gets its own message. Save is offered only for what this download parsed.
+			_sessions = null;
 			if (_loggedData == null)
 			{
 				MessageBox.Show(Form.ActiveForm, "Unable to retrieve data", "Error", MessageBoxButtons.OK);
@@ -309,6 +542,7 @@ namespace SelnoMex
 				// All constants must be set before this call, because they are passed by value
 				// into the session parse.
 				Data.Session[] sessions = Data.Session.ParseMultiSessionData(_loggedData, _currentFactor, _voltageFactor, _tempB, _tempR2, _motorTempB, _motorTempR2, _motorTempV, _tempR0);
+				_sessions = sessions;
 				GraphSessions(sessions);
 			}
 			catch (Exception)

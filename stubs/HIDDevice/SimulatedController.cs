@@ -171,6 +171,10 @@ namespace SelnoMex.HIDDevice
 					return Erase(Settings);
 				case PacketTypes.eraseThrottleValues:
 					return Erase(Throttle);
+				case PacketTypes.getLoggedDataLength:
+				case PacketTypes.getLoggedData:
+				case PacketTypes.eraseLoggedData:
+					return DataLog(command, block, reply);
 			}
 			return false;
 		}
@@ -210,6 +214,66 @@ namespace SelnoMex.HIDDevice
 			for (int i = 0; i < memory.Length; i++)
 				memory[i] = 0xFF;
 			Save();
+			return true;
+		}
+
+		// The data log, in the layout Data.Session reads: sessions one after another, each an
+		// 8-byte header and then 8 bytes a sample (16-bit values low byte first).
+		//   header: 0xA5 0x5A, sample count (16 bits), sample interval in ms (16 bits), session number (16 bits)
+		//   sample: throttle in % (signed byte), supply voltage reading, current reading (16 bits),
+		//           ESC temperature reading, motor thermistor voltage (20 mV a step), RPM / 10 (16 bits)
+		// A new controller holds three sessions; erasing empties the log, and the empty log is kept
+		// in <identity>.datalog next to the memory file.
+		private byte[] _loggedData;
+
+		private string LogFile
+		{
+			get { return Path.ChangeExtension(_file, ".datalog"); }
+		}
+
+		public byte[] LoggedData
+		{
+			get
+			{
+				if (_loggedData == null)
+					_loggedData = File.Exists(LogFile) ? File.ReadAllBytes(LogFile) : SeedLog();
+				return _loggedData;
+			}
+		}
+
+		private static byte[] SeedLog()
+		{
+			int[] counts = { 40, 24, 60 };
+			MemoryStream log = new MemoryStream();
+			for (int s = 0; s < counts.Length; s++)
+			{
+				log.Write(new byte[] { 0xA5, 0x5A, (byte)counts[s], 0, 100, 0, (byte)(s + 1), 0 }, 0, 8);
+				for (int i = 0; i < counts[s]; i++)
+				{
+					// Full throttle and back, then braking; the pack sags and both sensors warm up.
+					int throttle = (int)Math.Round(100 * Math.Sin(2 * Math.PI * i / counts[s]));
+					int rpm = Math.Max(throttle, 0) * 30;
+					log.Write(new byte[] { (byte)throttle, (byte)(130 - i / 4), (byte)Math.Abs(throttle / 2), 0,
+						(byte)(30 + i / 3), (byte)(115 - i), (byte)rpm, (byte)(rpm >> 8) }, 0, 8);
+				}
+			}
+			return log.ToArray();
+		}
+
+		private bool DataLog(PacketTypes command, int block, byte[] reply)
+		{
+			if (command == PacketTypes.getLoggedData)
+				return ReadBlock(LoggedData, block, reply);
+			if (command == PacketTypes.getLoggedDataLength)
+			{
+				for (int i = 0; i < 4; i++)
+					reply[Packet.DataStart + i] = (byte)(LoggedData.Length >> (8 * i));
+				reply[4] = 4;
+				return true;
+			}
+			_loggedData = new byte[0];
+			Directory.CreateDirectory(_folder);
+			File.WriteAllBytes(LogFile, _loggedData);
 			return true;
 		}
 	}
