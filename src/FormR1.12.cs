@@ -14,8 +14,6 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Management;
-using UMD.HCIL.Piccolo.Event;
-using UMD.HCIL.Piccolo.Util;
 
 namespace SelnoMex
     {

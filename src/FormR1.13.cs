@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Management;
 
 
-using SkinCrafter;
 
 namespace SelnoMex
 {

@@ -15,10 +15,6 @@ using System.Windows.Forms;
 using System.IO; // added 12/22/15
 using System.Diagnostics; // added 12/22/15
 using System.Configuration; // added  12/22/15
-using Piccolo.Util;
-using UMD.HCIL.Piccolo.Util;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Event;
 
 namespace SelnoMex
 {
@@ -280,7 +276,7 @@ namespace SelnoMex
                         // Old formula: byte / 2.2 rounded to nearest, so 100 gives 45 and 101
                         // gives 46. Results outside TBMIN..TBMAX are replaced by TBMIN.
                         formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] = Convert.ToInt16(tempVals[turbo_boost_custom_1] / 2.2);
-                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] > this.TBMAX)
+                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] > TBMAX)
                         {
                             formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] = this.TBMIN;
                             this.lblTB = this.TBMIN;
@@ -322,7 +318,7 @@ namespace SelnoMex
                         // 1 gives 46.
                         formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] = Convert.ToInt16((int)Math.Floor((double)((double)tempVals[turbo_boost_custom_2] / 2.2)));
 
-                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] > this.TBMAX)
+                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] > TBMAX)
                         {
                             formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] = this.TBMIN;
                             this.lblTB2 = this.TBMIN;
@@ -343,7 +339,7 @@ namespace SelnoMex
                         // Below firmware 276, both slots use byte / 2.4 rounded: 120 gives 50 and
                         // 121 gives 50.4, which becomes 50. Anything outside TBMIN..TBMAX becomes
                         // TBMIN.
-                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] > this.TBMAX)
+                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] > TBMAX)
                         {
                             formattedForTrackbarCurrentUserValues[turbo_boost_custom_2] = this.TBMIN;
                             this.lblTB2 = this.TBMIN;
@@ -355,7 +351,7 @@ namespace SelnoMex
 
 						// Slot 1 gets the same divide-by-2.4 rule.
 						formattedForTrackbarCurrentUserValues[turbo_boost_custom_1]=Convert.ToInt16(tempVals[turbo_boost_custom_1] /2.4);
-                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] > this.TBMAX)
+                        if (formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] < this.TBMIN || formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] > TBMAX)
                         {
                             formattedForTrackbarCurrentUserValues[turbo_boost_custom_1] = this.TBMIN;
                             this.lblTB = this.TBMIN;
@@ -707,7 +703,7 @@ namespace SelnoMex
 				{
 					System.Diagnostics.Debug.WriteLine("In Custom Profiles");
 
-                    if (tempVals[timing_profile] == (0x0) || tempVals[timing_profile] > this.TPROMAX)
+                    if (tempVals[timing_profile] == (0x0) || tempVals[timing_profile] > TPROMAX)
                     {
                         // These types never show checkBoxSpecMode on this path.
                         if (strdeviceType == "MSTM" || strdeviceType == "80TM" || strdeviceType == "M2TM" || strdeviceType == "RPTM" || strdeviceType == "M3TM" || strdeviceType == "SPTM")

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Timers;
  
  
-using EasyHid;
 
 namespace SelnoMex
 {

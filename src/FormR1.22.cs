@@ -13,15 +13,9 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
-using LanravanWheelupdate;
-using LanravanSerial;
-using SkinCrafter;
-using SkinCrafter.Classes;
-using SelnoMex.PageTab;
 using System.Media;
 using Microsoft.Win32.SafeHandles;
 using Microsoft.Win32;
-using NUnit.Framework;
 using System.Linq;
 using System.Management;
 

@@ -15,10 +15,6 @@ using Timer = System.Windows.Forms.Timer;
 using wfm = System.Windows.Forms;
 using AxSHDocVw;
 using System.Threading;
-using SpeedControls;
-using zaltarex.esc;
-using BeltaraMotorUpdate;
-using BeltaraComm;
 
 namespace SelnoMex
 {

@@ -14,8 +14,6 @@ using System.Text;
 using System.Windows.Forms;
 using SelnoMex.Dialogs;
 using Microsoft.Win32;
-using PieMenus;
-using UMD.HCIL.Piccolo;
 
 
 namespace SelnoMex

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.Remoting;
-using NUnit.Framework;
 
 namespace SelnoMex
 {

@@ -8,10 +8,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using HCIL.Geometry;
-using HWInterface;
-using HCIL.HotWireWidgets;
-using UMD.HCIL.Piccolo;
 
 namespace SelnoMex
 {

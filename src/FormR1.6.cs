@@ -9,9 +9,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Util;
-using SelnoMexTrackBar;
 
 namespace SelnoMex
 {

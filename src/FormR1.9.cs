@@ -16,9 +16,7 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using CustomUIControls;
 using DMSoft;
-using SelnoMex.TestCode;
 using SelnoMex.CurveLib;
-using SelnoMex.ArduinoLib;
 
 namespace SelnoMex
 {

@@ -10,12 +10,7 @@
 using System;
 using System.Windows.Forms;
 
-using HotWire.Properties;
 
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Util;
-using UMD.HCIL.Piccolo.Event;
 
 namespace SelnoMex
 {
@@ -41,7 +36,7 @@ namespace SelnoMex
 		private static int CLMIN = 1;
 		private static int THMIN = 1;
 		private static int BSTMIN = 0;
-		private static int TBMIN = 0;
+		private int TBMIN = 0; // not static: FormR1.15.cs reads it as this.TBMIN
 		private static int TDMIN = 0;
 		private static int TMMIN = 0;
 		private static int TPROMIN = 1;
@@ -66,7 +61,7 @@ namespace SelnoMex
 		private static int POWER_DELAY_MIN = 1;
 		private static int LAUNCH_BOOST_MIN = 0;
 		private static int LAUNCH_POWER_MIN_280 = 0;
-		private static int TURBO_DUAL_MIN_280 = 0;
+		private int TURBO_DUAL_MIN_280 = 0; // not static: read as this.TURBO_DUAL_MIN_280
 		private static int min_timing_mix = 0;
 		private static int max_timing_mix = 100;
 

@@ -721,34 +721,35 @@ namespace SelnoMex
         /// Any value copied from a byte fits, but a value written back to a byte must be
         /// range-checked or truncated.
         /// </summary>
+        // The static ones among them are read as FormR1.<name> (FormR1.18.cs); the constructor still assigns them.
         private int flash_init_val;
-        private int shift_advance;
-        private int v_cutoff;
-        private int brake_throttle_shift;
-        private int brake_type;
+        private static int shift_advance;
+        private static int v_cutoff;
+        private static int brake_throttle_shift;
+        private static int brake_type;
         private int cutoff_type;
         private int soft_start;
         /// <summary>
         /// The unknown_* fields are named by number only and, like the rest, start at 0.
         /// </summary>
         private int unknown_7;
-        private int reverse_throttle_shift;
+        private static int reverse_throttle_shift;
         private int unknown_9;
         private int unknown_10;
         private int unknown_11;
         private int unknown_12;
         private int unknown_13;
         private int motor_type;
-        private int drag_brake;
-        private int punch_control;
-        private int fore_throttle_profile;
+        private static int drag_brake;
+        private static int punch_control;
+        private static int fore_throttle_profile;
         private int rev_throttle_profile;
         private int radio_19;
         private int radio_20;
         private int radio_21;
         private int radio_22;
-        private int center_pad;
-        private int anti_drag_max;
+        private static int center_pad;
+        private static int anti_drag_max;
         private int custom_v_cutoff;
         private int throttle_reduce_voltage;
         private int ten_v_boost;
@@ -756,9 +757,9 @@ namespace SelnoMex
         private int pulse_skip_count;
         private int sensored_only;
         private int unknown_31;
-        private int boost;
-        private int direction;
-        private int turboboost;
+        private static int boost;
+        private static int direction;
+        private static int turboboost;
         private int turbodelay;
         private int unknown_32;
         private int unknown_33;
@@ -777,7 +778,7 @@ namespace SelnoMex
         private int unknown_37;
         private int unknown_38;
         private int unknown_39;
-        private int timing_mix;
+        private static int timing_mix;
         /// <summary>
         /// trash1 and trash2 are ordinary int fields and start at 0.
         /// </summary>
@@ -791,33 +792,33 @@ namespace SelnoMex
         private int max_count_hi;
         private int max_count_lo;
         private int one_cell_mode;
-        private int timing_profile;
+        private static int timing_profile;
         /// <summary>
         /// The _custom_1 and _custom_2 groups repeat the same nine names, giving two parallel sets
         /// that must be kept in step field by field.
         /// </summary>
         private int sensor_run_only_custom_1;
-        private int sensor_boost_timing_custom_1;
+        private static int sensor_boost_timing_custom_1;
         private int sensor_boost_engage_hi_custom_1;
         private int sensor_boost_engage_lo_custom_1;
         private int sensor_boost_range_custom_1;
-        private int turbo_boost_custom_1;
+        private static int turbo_boost_custom_1;
         private int turbo_delay_custom_1;
         private int turbo_boost_ramp_custom_1;
-        private int shift_advance_custom_1;
+        private static int shift_advance_custom_1;
         private int sensor_run_only_custom_2;
-        private int sensor_boost_timing_custom_2;
+        private static int sensor_boost_timing_custom_2;
         private int sensor_boost_engage_hi_custom_2;
         private int sensor_boost_engage_lo_custom_2;
         private int sensor_boost_range_custom_2;
-        private int turbo_boost_custom_2;
+        private static int turbo_boost_custom_2;
         private int turbo_delay_custom_2;
         private int turbo_boost_ramp_custom_2;
-        private int shift_advance_custom_2;
+        private static int shift_advance_custom_2;
         private int unknown_46;
         private int unknown_47;
-        private int throttle_minimum;
-        private int brake_minimum;
+        private static int throttle_minimum;
+        private static int brake_minimum;
         private int stock_brakes_enabled;
         private int version_location;
         private int bec_voltage;
@@ -840,14 +841,14 @@ namespace SelnoMex
         private int start_frequency;
         private int reverse_delay;
         private int per_cell_voltage;
-        private int cell_count;
+        private static int cell_count;
         private int lanravan_reserve;
         /// <summary>
         /// The max power increment is also split into a _hi_byte and a _lo_byte field, held as two
         /// ints.
         /// </summary>
-        private int max_power_increment_hi_byte;
-        private int max_power_increment_lo_byte;
+        private static int max_power_increment_hi_byte;
+        private static int max_power_increment_lo_byte;
         private int data_reset_by_brake;
         private int unknown_58;
         private int unknown_59;
@@ -856,8 +857,8 @@ namespace SelnoMex
         private int unknown_62;
         private int unknown_63;
         private int variable_brake;
-        private int active_drag;
-        private int launch_power;
+        private static int active_drag;
+        private static int launch_power;
         
         /// <summary>
         /// formattedForTrackbarCurrentUserValues is public, so any code holding the form can
@@ -895,12 +896,12 @@ namespace SelnoMex
         private double VC_VOLT_MIN_RX8G2;
         private double VC_VOLT_MAX_RX8;
         private double VC_VOLT_MAX_RSSPEC;
-        private int BEC_VOLTAGE_MIN;
-        private int BEC_VOLTAGE_MAX;
-        private int BEC_VOLTAGE_MIN_RX8G2;
-        private int BEC_VOLTAGE_MAX_RX8G2;
-        private int FAN_ON_TEMP;
-        private int FAN_OFF;
+        private static int BEC_VOLTAGE_MIN;
+        private static int BEC_VOLTAGE_MAX;
+        private static int BEC_VOLTAGE_MIN_RX8G2;
+        private static int BEC_VOLTAGE_MAX_RX8G2;
+        private static int FAN_ON_TEMP;
+        private static int FAN_OFF;
         private int MAX_BOOST_TESTING;
         private int MAX_BOOST;
         private int MAX_BOOST_295;
@@ -1080,7 +1081,7 @@ namespace SelnoMex
         private int lblTH_M;
         private int lblBR_M;
         private int lblSBR;
-        private int lblBEC;
+        private float lblBEC; // float: FormR1.18.cs assigns it (float) casts; whole values only
         private int lblAB;
         private int lblBF;
         private int lblTF;
