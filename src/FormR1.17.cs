@@ -754,7 +754,7 @@ namespace SelnoMex
 			// directory, sets its title and content areas, hooks ContentClick and shows it at
 			// once. The notifier is also kept in taskbarNotifier so ContentClick can reach it.
 			string path = System.Windows.Forms.Application.StartupPath; 
-			string filename = path + @"\skf\R1popup.bmp";
+			string filename = System.IO.Path.Combine(path, "skf", "R1popup.bmp");
 			string s = "ESC Update";
 			string s2 = "New software is available for your Speed Control, \nclick here!";
 

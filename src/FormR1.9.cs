@@ -305,7 +305,7 @@ namespace SelnoMex
 
 			if (motionoversize == 0)
 			{			
-				MotionImage = new System.Drawing.Bitmap(userDir + "\\skf\\RX8Motion.bmp",true);
+				MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(userDir, "skf", "RX8Motion.bmp"),true);
 				pictureBoxMotion.Image = MotionImage;
 				//Make show the spinner timing label
 				labelDashTimingAdvance.Visible = true;
@@ -322,7 +322,7 @@ namespace SelnoMex
 			else if (motionoversize == 1)
 			{			
 				// LoadGUISkins only passes 0 or 2, so this branch is not reached from there.
-				MotionImage = new System.Drawing.Bitmap(userDir + "\\skf\\RSMotion.bmp",true);
+				MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(userDir, "skf", "RSMotion.bmp"),true);
 				pictureBoxMotion.Image = MotionImage;
 				labelDashStartRPM.Location = new System.Drawing.Point(12,138);
 				labelDashEndRPM.Location = new System.Drawing.Point(58,138);
@@ -335,7 +335,7 @@ namespace SelnoMex
 			}
 			else
 			{			
-				MotionImage = new System.Drawing.Bitmap(userDir + "\\skf\\R1Motion.bmp",true);
+				MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(userDir, "skf", "R1Motion.bmp"),true);
 				pictureBoxMotion.Image = MotionImage;
 				labelDashTimingAdvance.Visible = true;
 				labelDashStartRPM.Visible = false;
