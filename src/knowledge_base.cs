@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using UMD.HCIL.Piccolo;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Diagnostics; // for Debug
