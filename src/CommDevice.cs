@@ -137,5 +137,88 @@ namespace SelnoMex
 		{
 			Transact(PacketTypes.eraseThrottleValues, 0, null, 0);
 		}
+
+		#region Flash: erase, write firmware images, restart
+
+		/// <summary>Clears the controller's whole flash memory (every byte becomes 0xFF).</summary>
+		public void EraseFlash()
+		{
+			Transact(PacketTypes.eraseFlash, 0, null, 0);
+		}
+
+		/// <summary>
+		/// Writes a firmware image into the flash: each data record as writeFlash packets that
+		/// carry the flash address in the block field and eight bytes, the end of a record padded
+		/// with 0xFF (programming 0xFF leaves a flash byte as it is); the end-of-file record as a
+		/// writeFlash packet without data, which tells the controller that the image is complete.
+		/// Other records need no packet. An address beyond the block field's 16 bits throws
+		/// CommException.
+		/// </summary>
+		public void UploadHexRecords(HexRecord[] records)
+		{
+			foreach (HexRecord record in records)
+			{
+				if (record.Type == HexRecord.EndOfFileRecord)
+					Transact(PacketTypes.writeFlash, 0, null, 0);
+				if (record.Type != HexRecord.DataRecord)
+					continue;
+				for (int offset = 0; offset < record.Data.Length; offset += Packet.DataLength)
+				{
+					int address = record.Address + offset;
+					if (address > 0xFFFF)
+						throw new CommException("Flash address " + address.ToString("X") + " is out of reach");
+					byte[] chunk = new byte[Packet.DataLength];
+					for (int i = 0; i < chunk.Length; i++)
+						chunk[i] = offset + i < record.Data.Length ? record.Data[offset + i] : (byte)0xFF;
+					Transact(PacketTypes.writeFlash, address, chunk, 0);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Restarts the controller with its data line held low, so that it stays in its
+		/// bootloader; it answers again once restarted.
+		/// </summary>
+		public void RebootHoldDataLow()
+		{
+			Transact(PacketTypes.rebootHoldDataLow, 0, null, 0);
+		}
+
+		#endregion
+
+		/// <summary>Bytes in the controller's data log, 0 when it is empty.</summary>
+		public int GetLoggedDataLength()
+		{
+			byte[] reply = Transact(PacketTypes.getLoggedDataLength, 0, null, 0).Data;
+			int at = Packet.DataStart;
+			return reply[at] | (reply[at + 1] << 8) | (reply[at + 2] << 16) | (reply[at + 3] << 24);
+		}
+
+		/// <summary>
+		/// Reads the first length bytes of the data log, eight a block. After each block
+		/// currentStep holds the bytes read so far and progress is called; when progress is a
+		/// control's method it runs on that control's thread, as it updates controls.
+		/// </summary>
+		public byte[] GetLoggedData(int length, System.Windows.Forms.MethodInvoker progress, ref int currentStep)
+		{
+			byte[] data = new byte[length];
+			System.Windows.Forms.Control owner = progress.Target as System.Windows.Forms.Control;
+			for (int read = 0; read < length; read += Packet.DataLength)
+			{
+				Packet reply = Transact(PacketTypes.getLoggedData, read / Packet.DataLength, null, 0);
+				Array.Copy(reply.Data, Packet.DataStart, data, read, Math.Min(Packet.DataLength, length - read));
+				currentStep = Math.Min(read + Packet.DataLength, length);
+				if (owner != null && owner.InvokeRequired)
+					owner.Invoke(progress);
+				else
+					progress();
+			}
+			return data;
+		}
+
+		public void EraseLoggedData()
+		{
+			Transact(PacketTypes.eraseLoggedData, 0, null, 0);
+		}
 	}
 }

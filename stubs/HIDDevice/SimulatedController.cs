@@ -149,6 +149,12 @@ namespace SelnoMex.HIDDevice
 		{
 			switch (command)
 			{
+				case PacketTypes.eraseFlash:
+					return EraseFlash();
+				case PacketTypes.writeFlash:
+					return WriteFlash(block, request);
+				case PacketTypes.rebootHoldDataLow:
+					return Restart();
 				case PacketTypes.pingDevice:
 					return true;
 				case PacketTypes.getBootloaderVersion:
@@ -171,9 +177,111 @@ namespace SelnoMex.HIDDevice
 					return Erase(Settings);
 				case PacketTypes.eraseThrottleValues:
 					return Erase(Throttle);
+				case PacketTypes.getLoggedDataLength:
+				case PacketTypes.getLoggedData:
+				case PacketTypes.eraseLoggedData:
+					return DataLog(command, block, reply);
 			}
 			return false;
 		}
+
+		#region Flash memory: erase, write, restart into the firmware it holds
+
+		/// <summary>Size of the flash memory, 8 KB.</summary>
+		public const int FlashSize = 0x2000;
+
+		/// <summary>
+		/// Where a main firmware image carries the identity it makes the controller report: 7
+		/// ASCII characters, a 4-character type and a 3-digit version, e.g. "R2TM278".
+		/// </summary>
+		public const int IdentityAddress = 0x1FF8;
+
+		private byte[] _flash;
+
+		private string FlashFile
+		{
+			get { return Path.ChangeExtension(_file, ".flash"); }
+		}
+
+		/// <summary>The flash memory, kept in a file beside the memory file.</summary>
+		public byte[] Flash
+		{
+			get
+			{
+				if (_flash == null && File.Exists(FlashFile))
+					_flash = File.ReadAllBytes(FlashFile);
+				else if (_flash == null)
+				{
+					_flash = new byte[FlashSize];
+					for (int i = 0; i < FlashSize; i++)
+						_flash[i] = 0xFF;
+				}
+				return _flash;
+			}
+		}
+
+		private bool EraseFlash()
+		{
+			for (int i = 0; i < Flash.Length; i++)
+				Flash[i] = 0xFF;
+			SaveFlash();
+			return true;
+		}
+
+		/// <summary>
+		/// Eight bytes programmed at the address in the block field: as in real flash,
+		/// programming only clears bits, so a 0xFF leaves a byte as it was, and bytes past the end
+		/// of the memory must be 0xFF. A request without data marks the end of an image, and the
+		/// controller restarts, into the new firmware when the image was a main one.
+		/// </summary>
+		private bool WriteFlash(int address, byte[] request)
+		{
+			if (request[4] == 0)
+				return Restart();
+			if (address >= FlashSize)
+				return false;
+			for (int i = 0; i < Packet.DataLength; i++)
+			{
+				byte value = request[Packet.DataStart + i];
+				if (address + i < FlashSize)
+					Flash[address + i] &= value;
+				else if (value != 0xFF)
+					return false;
+			}
+			SaveFlash();
+			return true;
+		}
+
+		/// <summary>
+		/// The controller restarts: when its flash holds a main firmware image, it reports the
+		/// identity that image carries from then on; otherwise it keeps the one it had.
+		/// </summary>
+		private bool Restart()
+		{
+			if (HasFirmwareIdentity())
+			{
+				Identity = Encoding.ASCII.GetString(Flash, IdentityAddress, 7);
+				Save();
+			}
+			return true;
+		}
+
+		private bool HasFirmwareIdentity()
+		{
+			string text = Encoding.ASCII.GetString(Flash, IdentityAddress, 7);
+			for (int i = 0; i < text.Length; i++)
+				if (!(i < 4 ? char.IsUpper(text[i]) || char.IsDigit(text[i]) : char.IsDigit(text[i])))
+					return false;
+			return true;
+		}
+
+		private void SaveFlash()
+		{
+			Directory.CreateDirectory(_folder);
+			File.WriteAllBytes(FlashFile, Flash);
+		}
+
+		#endregion
 
 		private static bool ReadText(string text, int block, byte[] reply)
 		{
@@ -210,6 +318,66 @@ namespace SelnoMex.HIDDevice
 			for (int i = 0; i < memory.Length; i++)
 				memory[i] = 0xFF;
 			Save();
+			return true;
+		}
+
+		// The data log, in the layout Data.Session reads: sessions one after another, each an
+		// 8-byte header and then 8 bytes a sample (16-bit values low byte first).
+		//   header: 0xA5 0x5A, sample count (16 bits), sample interval in ms (16 bits), session number (16 bits)
+		//   sample: throttle in % (signed byte), supply voltage reading, current reading (16 bits),
+		//           ESC temperature reading, motor thermistor voltage (20 mV a step), RPM / 10 (16 bits)
+		// A new controller holds three sessions; erasing empties the log, and the empty log is kept
+		// in <identity>.datalog next to the memory file.
+		private byte[] _loggedData;
+
+		private string LogFile
+		{
+			get { return Path.ChangeExtension(_file, ".datalog"); }
+		}
+
+		public byte[] LoggedData
+		{
+			get
+			{
+				if (_loggedData == null)
+					_loggedData = File.Exists(LogFile) ? File.ReadAllBytes(LogFile) : SeedLog();
+				return _loggedData;
+			}
+		}
+
+		private static byte[] SeedLog()
+		{
+			int[] counts = { 40, 24, 60 };
+			MemoryStream log = new MemoryStream();
+			for (int s = 0; s < counts.Length; s++)
+			{
+				log.Write(new byte[] { 0xA5, 0x5A, (byte)counts[s], 0, 100, 0, (byte)(s + 1), 0 }, 0, 8);
+				for (int i = 0; i < counts[s]; i++)
+				{
+					// Full throttle and back, then braking; the pack sags and both sensors warm up.
+					int throttle = (int)Math.Round(100 * Math.Sin(2 * Math.PI * i / counts[s]));
+					int rpm = Math.Max(throttle, 0) * 30;
+					log.Write(new byte[] { (byte)throttle, (byte)(130 - i / 4), (byte)Math.Abs(throttle / 2), 0,
+						(byte)(30 + i / 3), (byte)(115 - i), (byte)rpm, (byte)(rpm >> 8) }, 0, 8);
+				}
+			}
+			return log.ToArray();
+		}
+
+		private bool DataLog(PacketTypes command, int block, byte[] reply)
+		{
+			if (command == PacketTypes.getLoggedData)
+				return ReadBlock(LoggedData, block, reply);
+			if (command == PacketTypes.getLoggedDataLength)
+			{
+				for (int i = 0; i < 4; i++)
+					reply[Packet.DataStart + i] = (byte)(LoggedData.Length >> (8 * i));
+				reply[4] = 4;
+				return true;
+			}
+			_loggedData = new byte[0];
+			Directory.CreateDirectory(_folder);
+			File.WriteAllBytes(LogFile, _loggedData);
 			return true;
 		}
 	}
