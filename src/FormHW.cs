@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using SelnoMex.CurveLib;
 
 namespace SelnoMex
 {
@@ -18,6 +19,7 @@ namespace SelnoMex
 		private DMSoft.SkinCrafter SkinOb;
 		private CommDevice _commDev;
 		private StateManager _stateMgr;
+		private bool demoShown;
 
 		public FormHW()
 		{
@@ -88,7 +90,10 @@ namespace SelnoMex
 		{
 			UsbHidCommDevice[] devices = UsbHidCommDevice.GetHIDDevices();
 			if (devices.Length == 0)
+			{
+				OpenDemo();
 				return;
+			}
 			string identity;
 			try
 			{
@@ -104,11 +109,35 @@ namespace SelnoMex
 				devices[0].Close();
 				return;
 			}
+			FormTP demo = new StateManager(null).GetFormReference(1);
+			if (demo != null)
+				demo.Close();
 			timerLookForESC.Stop();
 			_commDev = devices[0];
 			_stateMgr = new StateManager(_commDev);
 			_stateMgr.AddFormReference(this);
-			labelStatus.Text = "Found " + identity.Substring(0, 4) + " version " + identity.Substring(4);
+			string deviceType = identity.Substring(0, 4);
+			labelStatus.Text = "Found " + deviceType + " version " + identity.Substring(4);
+			if (deviceType == "B1R0" || deviceType == "B1R2" || deviceType == "BX1T")
+				new FormB1(_stateMgr).Show();
+			else
+				new FormR1(_stateMgr).Show();
+			Hide();
+		}
+
+		/// <summary>
+		/// With no HotWire found, the throttle-curve window opens once without a controller
+		/// (demo); closing it brings this window back. Looking goes on meanwhile.
+		/// </summary>
+		private void OpenDemo()
+		{
+			if (demoShown)
+				return;
+			demoShown = true;
+			_stateMgr = new StateManager(null);
+			_stateMgr.AddFormReference(this);
+			new FormTP(1, _stateMgr).Show();
+			Hide();
 		}
 
 		private void CloseLink()

@@ -1,3 +1,5 @@
+using SelnoMex.CurveLib;
+
 namespace SelnoMex
 {
 	/// <summary>
@@ -8,6 +10,8 @@ namespace SelnoMex
 	public class StateManager
 	{
 		private static FormHW _formHW;
+		private static FormR1 _formR1;
+		private static FormTP _formTP;
 
 		private CommDevice _commDev;
 
@@ -29,6 +33,31 @@ namespace SelnoMex
 		public FormHW GetFormReference()
 		{
 			return _formHW;
+		}
+
+		public void AddFormReference(FormR1 form)
+		{
+			_formR1 = form;
+		}
+
+		/// <summary>
+		/// The settings window registered for the controller. There is one at a time, so any
+		/// type finds it (FormR1 renames RPTM to SPTM).
+		/// </summary>
+		public FormR1 GetFormReference(string deviceType)
+		{
+			return _formR1;
+		}
+
+		public void AddFormReference(FormTP form)
+		{
+			_formTP = form;
+		}
+
+		/// <summary>The open throttle-curve editor, or null when none is open.</summary>
+		public FormTP GetFormReference(int customProfile)
+		{
+			return _formTP == null || _formTP.IsDisposed ? null : _formTP;
 		}
 	}
 }
