@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
+using static SelnoMex.Tests.UI;
 using SelnoMex.Data;
 using SelnoMex.HIDDevice;
 
@@ -43,20 +44,6 @@ namespace SelnoMex.Tests
 			_answerer.Start();
 		}
 
-		private static Control Find(Form form, string name)
-		{
-			return form.Controls.Find(name, true)[0];
-		}
-
-		private static void WaitUntil(Func<bool> done)
-		{
-			for (DateTime end = DateTime.Now.AddSeconds(20); !done(); Thread.Sleep(10))
-			{
-				Assert.Less(DateTime.Now, end, "timed out");
-				Application.DoEvents();
-			}
-		}
-
 		[TearDown]
 		public void CloseWindows()
 		{
@@ -76,16 +63,16 @@ namespace SelnoMex.Tests
 			AnswerDialogs(csv);
 			DataLogParser window = new DataLogParser(link);
 			window.Show();
-			Assert.AreEqual(identity, Find(window, "_escVersion").Text);
-			Assert.AreEqual(SimulatedController.Instance.SerialNumber, Find(window, "_serialNumber").Text);
+			Assert.AreEqual(identity, Find<Control>(window, "_escVersion").Text);
+			Assert.AreEqual(SimulatedController.Instance.SerialNumber, Find<Control>(window, "_serialNumber").Text);
 
-			((Button)Find(window, "downloadButton")).PerformClick();
-			WaitUntil(() => Find(window, "saveButton").Enabled);
+			Find<Button>(window, "downloadButton").PerformClick();
+			WaitUntil(() => Find<Control>(window, "saveButton").Enabled);
 			Assert.IsNull(_answered, "no message box");
 			Form graph = Array.Find(new ArrayList(Application.OpenForms).ToArray(), f => ((Form)f).Text == "Data Log") as Form;
 			Assert.AreEqual(3, ((TabControl)graph.Controls[0]).TabPages.Count);
 
-			((Button)Find(window, "saveButton")).PerformClick();
+			Find<Button>(window, "saveButton").PerformClick();
 			string[] rows = File.ReadAllLines(csv);
 			Assert.AreEqual("ESC," + esc, rows[0]);
 			int row = 6;
@@ -104,10 +91,10 @@ namespace SelnoMex.Tests
 			}
 			Assert.AreEqual(6 + 124, rows.Length);
 
-			((Button)Find(window, "eraseButton")).PerformClick();
+			Find<Button>(window, "eraseButton").PerformClick();
 			Assert.AreEqual(0, SimulatedController.Instance.LoggedData.Length);
-			((Button)Find(window, "downloadButton")).PerformClick();
-			WaitUntil(() => _answered != null && !Find(window, "saveButton").Enabled);
+			Find<Button>(window, "downloadButton").PerformClick();
+			WaitUntil(() => _answered != null && !Find<Control>(window, "saveButton").Enabled);
 			Assert.AreEqual("No Data", _answered);
 		}
 

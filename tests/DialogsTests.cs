@@ -7,57 +7,13 @@ using System.Threading;
 using System.Windows.Forms;
 using CustomMessageBox;
 using NUnit.Framework;
+using static SelnoMex.Tests.UI;
 
 namespace SelnoMex.Tests
 {
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class DialogsTests
 	{
-		/// <summary>
-		/// Once a form that matches is open, answers it on the UI thread (from inside its modal loop).
-		/// </summary>
-		static void WhenOpen(Func<Form, bool> match, Action<Form> answer)
-		{
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate
-			{
-				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
-				if (form == null)
-					return;
-				timer.Stop();
-				timer.Dispose();
-				answer(form);
-			};
-			timer.Start();
-		}
-
-		static IEnumerable<Control> All(Control c)
-		{
-			return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
-		}
-
-		static void Click(Form form, string button)
-		{
-			All(form).OfType<Button>().First(b => b.Text == button).PerformClick();
-		}
-
-		/// <summary>
-		/// Types path into the open file dialog's name box and presses Save/Open, or Cancel when path is null.
-		/// </summary>
-		static void AnswerFileDialog(string path)
-		{
-			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
-			{
-				if (path == null)
-				{
-					Click(f, "Cancel");
-					return;
-				}
-				All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				((Button)f.AcceptButton).PerformClick();
-			});
-		}
-
 		[Test]
 		public void MyMessageBoxAnswersOkAndCancel()
 		{

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+using SelnoMex.HIDDevice;
+
+namespace SelnoMex.Tests
+{
+	/// <summary>Drives the program's windows as a user would: start, find controls, click, answer dialogs.</summary>
+	public static class UI
+	{
+		/// <summary>
+		/// Starts the program (FormHW) with a new simulated controller of that identity and returns
+		/// the settings window FormHW opens for it.
+		/// </summary>
+		public static T Start<T>(string identity) where T : Form
+		{
+			SimulatedController.Answering = true;
+			SimulatedController.Plug(identity, CommDeviceTests.NewFolder());
+			new FormHW();
+			T form = null;
+			WaitUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+			return form;
+		}
+
+		/// <summary>Closes every window the test left open.</summary>
+		public static void CloseAll()
+		{
+			SimulatedController.Answering = true;
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				form.Dispose();
+		}
+
+		/// <summary>Pumps the UI thread until done holds, for at most 30 seconds.</summary>
+		public static void WaitUntil(Func<bool> done)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(30); !done(); Thread.Sleep(10))
+			{
+				Assert.Less(DateTime.Now, end, "timed out");
+				Application.DoEvents();
+			}
+		}
+
+		/// <summary>
+		/// Once a form that matches is open, answers it on the UI thread (from inside its modal loop).
+		/// </summary>
+		public static void WhenOpen(Func<Form, bool> match, Action<Form> answer)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+				if (form == null)
+					return;
+				timer.Stop();
+				timer.Dispose();
+				answer(form);
+			};
+			timer.Start();
+		}
+
+		public static IEnumerable<Control> All(Control c)
+		{
+			return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+		}
+
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		public static void Click(Form form, string button)
+		{
+			All(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+		}
+
+		/// <summary>
+		/// Types path into the open file dialog's name box and presses Save/Open, or Cancel when path is null.
+		/// </summary>
+		public static void AnswerFileDialog(string path)
+		{
+			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+			{
+				if (path == null)
+				{
+					Click(f, "Cancel");
+					return;
+				}
+				All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				((Button)f.AcceptButton).PerformClick();
+			});
+		}
+	}
+}
