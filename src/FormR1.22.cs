@@ -609,9 +609,8 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Throttle-minimum presets. The Max item assigns TMINMAX for every device type. The
-        /// device-type rule that the step button applies between TMINMAX_RX8G2 and TMINMAX is not
-        /// checked on this path.
+        /// Throttle-minimum presets. The Max item assigns TMINMAX, held to the slider's own
+        /// ceiling, which is TMINMAX_RX8G2 (20) on M2TM, M3TM, M4TM and QSTM as for the step button.
         /// </summary>
         private void toolStripMenuItemThrottleMinimumDefault_Click_1(object sender, EventArgs e)
         {
@@ -629,7 +628,7 @@ namespace SelnoMex
 
         private void toolStripMenuItemThrottleMinimumMax_Click_1(object sender, EventArgs e)
         {
-            trackBarThrottleMinimum.Value = TMINMAX;
+            trackBarThrottleMinimum.Value = Math.Min(TMINMAX, trackBarThrottleMinimum.Maximum);
             bool valueUp = true;
             UpdateTrackbarsToShowNewValues(valueUp);
         }

@@ -125,8 +125,9 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				newPacket = new Packet();
-				newPacket.Data = tempData;
+				// Stored whole in one step: WritePacket may clear newPacket meanwhile when a reply
+				// comes after its read timed out.
+				newPacket = new Packet { Data = tempData };
 				Monitor.PulseAll(_waitLock);
 			}
 		}
