@@ -358,12 +358,13 @@ namespace SelnoMex
 
             private void buttonViewAllVersions_Click(object sender, EventArgs e)
             {
-                // The firmware list is loaded only while databound is false. The button is then
-                // disabled, so this control cannot request the list again.
+                // The firmware list is loaded only while databound is false, and only once: an
+                // update enables the button again, and a second binding would throw.
                 ExpandFormToShowControls();
                 if (databound == false)
                 {
                 this.GetAllFirmWareVersionsFromDB();
+                databound = true;
                 }
                 buttonViewAllVersions.Enabled = false;
             }

@@ -125,8 +125,10 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				newPacket = new Packet();
-				newPacket.Data = tempData;
+				// The packet is whole before it is seen: the next WritePacket may clear newPacket at once.
+				Packet received = new Packet();
+				received.Data = tempData;
+				newPacket = received;
 				Monitor.PulseAll(_waitLock);
 			}
 		}
