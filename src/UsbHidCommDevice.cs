@@ -125,8 +125,11 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				newPacket = new Packet();
-				newPacket.Data = tempData;
+				// Built whole before it is published: WritePacket clears newPacket and ReadPacket reads
+				// it without the lock.
+				Packet reply = new Packet();
+				reply.Data = tempData;
+				newPacket = reply;
 				Monitor.PulseAll(_waitLock);
 			}
 		}

@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Linq;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -11,68 +11,55 @@ using SelnoMex.HIDDevice;
 
 namespace SelnoMex.Tests
 {
-	/// <summary>The data-log window (DataLogParser) over the controller stand-in, and Data.Session.</summary>
+	/// <summary>
+	/// The data-log window as the program opens it: FormHW → FormR1 → "Data Logs" → FormGraphMain,
+	/// over the controller stand-in; and Data.Session.
+	/// </summary>
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class DataLogTests
 	{
-		private System.Windows.Forms.Timer _answerer;
-		private string _answered;
-
-		/// <summary>From a UI timer, saves a file dialog as saveAs and closes a message box, keeping its caption.</summary>
-		private void AnswerDialogs(string saveAs)
+		[TearDown]
+		public void Close()
 		{
-			_answered = null;
-			_answerer = new System.Windows.Forms.Timer();
-			_answerer.Interval = 100;
-			_answerer.Tick += delegate
-			{
-				foreach (Form dialog in new ArrayList(Application.OpenForms))
-				{
-					if (!dialog.Modal)
-						continue;
-					foreach (Control c in dialog.Controls)
-						if (c is ComboBox && c.Text == "")
-							c.Text = saveAs;
-					foreach (Control c in dialog.Controls)
-						if (c is Button && (c.Text == "OK" || c.Text == "Save"))
-						{
-							_answered = dialog.Text;
-							((Button)c).PerformClick();
-						}
-				}
-			};
-			_answerer.Start();
+			CloseAll();
 		}
 
-		[TearDown]
-		public void CloseWindows()
+		/// <summary>Starts the program, clicks FormR1's "Data Logs" and returns the window it opens in FormR1's place.</summary>
+		private static FormGraphMain OpenDataLogs(string identity, out FormR1 r1)
 		{
-			if (_answerer != null)
-				_answerer.Stop();
-			foreach (Form form in new ArrayList(Application.OpenForms))
-				form.Close();
+			r1 = Start<FormR1>(identity);
+			Click(r1, "Data Logs");
+			FormGraphMain window = Application.OpenForms.OfType<FormGraphMain>().Single(f => f.Visible);
+			Assert.IsFalse(r1.Visible);
+			Assert.AreEqual(identity, Find<Label>(window, "_escVersion").Text);
+			Assert.AreEqual(SimulatedController.Instance.SerialNumber, Find<Label>(window, "_serialNumber").Text);
+			return window;
 		}
 
 		[TestCase("R2TM276", "RSG2", 0.06468749999999998)]
-		[TestCase("BX1T210", "Unknown ESC", 0)]
-		public void DownloadIsGraphedSavedAndErased(string identity, string esc, double voltageFactor)
+		[TestCase("B2TM240", "Unknown ESC", 0)]
+		public void DownloadFillsTheBarShowsGraphsAndSaves(string identity, string esc, double voltageFactor)
 		{
-			CommDevice link = CommDeviceTests.Connect(identity);
+			FormR1 r1;
+			FormGraphMain window = OpenDataLogs(identity, out r1);
 			byte[] log = SimulatedController.Instance.LoggedData;
-			string csv = Path.Combine(CommDeviceTests.NewFolder(), "log.csv");
-			AnswerDialogs(csv);
-			DataLogParser window = new DataLogParser(link);
-			window.Show();
-			Assert.AreEqual(identity, Find<Control>(window, "_escVersion").Text);
-			Assert.AreEqual(SimulatedController.Instance.SerialNumber, Find<Control>(window, "_serialNumber").Text);
-
-			Find<Button>(window, "downloadButton").PerformClick();
-			WaitUntil(() => Find<Control>(window, "saveButton").Enabled);
-			Assert.IsNull(_answered, "no message box");
-			Form graph = Array.Find(new ArrayList(Application.OpenForms).ToArray(), f => ((Form)f).Text == "Data Log") as Form;
+			// The bar as the download leaves it, seen when the task turns to parsing.
+			ProgressBar bar = Find<ProgressBar>(window, "_updateProgress");
+			string barAtParsing = null;
+			Find<Label>(window, "_currentTask").TextChanged += delegate(object sender, EventArgs e)
+			{
+				if (((Label)sender).Text == "Parsing Logged Data")
+					barAtParsing = bar.Value + "/" + bar.Maximum;
+			};
+			Click(window, "Download");
+			WaitUntil(() => Find<Button>(window, "saveButton").Enabled);
+			Assert.AreEqual(log.Length + "/" + log.Length, barAtParsing);
+			Form graph = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Data Log" && f.Visible);
 			Assert.AreEqual(3, ((TabControl)graph.Controls[0]).TabPages.Count);
 
-			Find<Button>(window, "saveButton").PerformClick();
+			string csv = Path.Combine(CommDeviceTests.NewFolder(), "log.csv");
+			AnswerFileDialog(csv);
+			Click(window, "Save");
 			string[] rows = File.ReadAllLines(csv);
 			Assert.AreEqual("ESC," + esc, rows[0]);
 			int row = 6;
@@ -90,12 +77,39 @@ namespace SelnoMex.Tests
 				}
 			}
 			Assert.AreEqual(6 + 124, rows.Length);
+		}
 
-			Find<Button>(window, "eraseButton").PerformClick();
+		[Test]
+		public void EraseThenDownloadSaysNoData()
+		{
+			FormR1 r1;
+			FormGraphMain window = OpenDataLogs("R2TM276", out r1);
+			Click(window, "Erase");
 			Assert.AreEqual(0, SimulatedController.Instance.LoggedData.Length);
-			Find<Button>(window, "downloadButton").PerformClick();
-			WaitUntil(() => _answered != null && !Find<Control>(window, "saveButton").Enabled);
-			Assert.AreEqual("No Data", _answered);
+			bool said = false;
+			WhenOpen(f => f.Text == "No Data", f => { said = true; Click(f, "OK"); });
+			Click(window, "Download");
+			WaitUntil(() => said && Find<Label>(window, "_currentTask").Text == "Ready...");
+			Assert.IsFalse(Find<Button>(window, "saveButton").Enabled);
+		}
+
+		[Test]
+		public void ClosingShowsFormR1Again()
+		{
+			FormR1 r1;
+			OpenDataLogs("R2TM276", out r1).Close();
+			Assert.IsTrue(r1.Visible);
+		}
+
+		[Test]
+		public void FormR1ClosingOnUnplugClosesTheWindow()
+		{
+			FormR1 r1;
+			FormGraphMain window = OpenDataLogs("R2TM276", out r1);
+			WhenOpen(f => f is CustomMessageBox.MyMessageBox, f => Click(f, "OK"));
+			SimulatedController.Answering = false;
+			WaitUntil(() => r1.IsDisposed);
+			Assert.IsTrue(window.IsDisposed);
 		}
 
 		[Test]
