@@ -54,54 +54,9 @@ namespace SelnoMex.Tests
 			return Find<TrackBar>(form, trackBar).ContextMenuStrip.Items[item];
 		}
 
-		/// <summary>
-		/// Clicks OK on every MyMessageBox that opens, on whichever thread shows it (the update's
-		/// stage notices run on their own threads while the UI thread waits), until disposed.
-		/// </summary>
-		private static IDisposable AnswerNotices()
-		{
-			var answering = new Answering();
-			new Thread(() =>
-			{
-				for (; !answering.Done; Thread.Sleep(100))
-				{
-					try
-					{
-						foreach (MyMessageBox box in Application.OpenForms.OfType<MyMessageBox>().ToList())
-							box.BeginInvoke((Action)(() => { if (box.Visible) Click(box, "OK"); }));
-					}
-					catch (Exception)
-					{
-						// the list changed or a box closed meanwhile: look again
-					}
-				}
-			}) { IsBackground = true }.Start();
-			return answering;
-		}
-
-		private sealed class Answering : IDisposable
-		{
-			public volatile bool Done;
-
-			public void Dispose()
-			{
-				Done = true;
-			}
-		}
-
-		/// <summary>
-		/// A FormB1's connection watch ends only when the link fails (otherwise the program ends with
-		/// the window): fail it, answer the notice, and let the window close as after a disconnect.
-		/// </summary>
 		[TearDown]
 		public void Close()
 		{
-			using (AnswerNotices())
-			{
-				foreach (FormB1 form in Application.OpenForms.OfType<FormB1>().ToList())
-					form._commDev = null;
-				WaitUntil(() => !Application.OpenForms.OfType<FormB1>().Any());
-			}
 			CloseAll();
 		}
 

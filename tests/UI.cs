@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using CustomMessageBox;
 using NUnit.Framework;
 using SelnoMex.HIDDevice;
 
@@ -25,12 +26,63 @@ namespace SelnoMex.Tests
 			return form;
 		}
 
-		/// <summary>Closes every window the test left open.</summary>
+		/// <summary>
+		/// Closes every window the test left open. A settings window's connection watch ends only
+		/// when the link fails (in the program, the process ends with the window): fail it, answer
+		/// the notice, and let the window close as after a disconnect.
+		/// </summary>
 		public static void CloseAll()
 		{
 			SimulatedController.Answering = true;
+			using (AnswerNotices())
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (form is FormR1)
+						((FormR1)form)._commDev = null;
+					if (form is FormB1)
+						((FormB1)form)._commDev = null;
+				}
+				for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && Application.OpenForms.Cast<Form>().Any(f => f is FormR1 || f is FormB1); Thread.Sleep(10))
+					Application.DoEvents();
+			}
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 				form.Dispose();
+		}
+
+		/// <summary>
+		/// Clicks OK on every MyMessageBox that opens, on whichever thread shows it (the update's
+		/// stage notices run on their own threads while the UI thread waits), until disposed.
+		/// </summary>
+		public static IDisposable AnswerNotices()
+		{
+			var answering = new Answering();
+			new Thread(() =>
+			{
+				for (; !answering.Done; Thread.Sleep(100))
+				{
+					try
+					{
+						foreach (MyMessageBox box in Application.OpenForms.OfType<MyMessageBox>().ToList())
+							box.BeginInvoke((Action)(() => { if (box.Visible) Click(box, "OK"); }));
+					}
+					catch (Exception)
+					{
+						// the list changed or a box closed meanwhile: look again
+					}
+				}
+			}) { IsBackground = true }.Start();
+			return answering;
+		}
+
+		private sealed class Answering : IDisposable
+		{
+			public volatile bool Done;
+
+			public void Dispose()
+			{
+				Done = true;
+			}
 		}
 
 		/// <summary>Pumps the UI thread until done holds, for at most 30 seconds.</summary>
