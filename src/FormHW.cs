@@ -159,5 +159,15 @@ namespace SelnoMex
 			timerLookForESC.Stop();
 			CloseLink();
 		}
+
+		/// <summary>
+		/// Disposes the timer with the window, so a disposed window stops looking (and opening windows).
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
 	}
 }

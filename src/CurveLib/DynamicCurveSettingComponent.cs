@@ -302,7 +302,9 @@ namespace SelnoMex.CurveLib
 			trackbarThrottlePro.TabStop = false;
 			trackbarThrottlePro.Visible = true;
 			trackbarThrottlePro.Scroll += new System.EventHandler(trackbarThrottlePro_Scroll);
-            trackbarThrottlePro.Value = _currentTP;
+            // Profile 7 is beyond the slider: the slider stops at its top, 6, and the curve
+            // still shows profile 7.
+            trackbarThrottlePro.Value = Math.Min(_currentTP, trackbarThrottlePro.Maximum);
             // 
             // buttonDrag
             // 

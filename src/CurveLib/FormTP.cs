@@ -381,11 +381,19 @@ namespace SelnoMex.CurveLib
 				}
 
 				//Pass The Closing EVent To The Main Driver For Opening and Closing
-				strdeviceType = ExtractESCType();
-				// The device is queried again here rather than reusing the values from load, so
-				// the hand-off uses what is connected at the moment of closing.
-				strdeviceVersion = ExtractCurrentVersion();
-				frmr1.EnableConnectionCheckerAndShowForm(strdeviceType, strdeviceVersion);
+				try
+				{
+					strdeviceType = ExtractESCType();
+					// The device is queried again here rather than reusing the values from load, so
+					// the hand-off uses what is connected at the moment of closing.
+					strdeviceVersion = ExtractCurrentVersion();
+					frmr1.EnableConnectionCheckerAndShowForm(strdeviceType, strdeviceVersion);
+				}
+				catch (CommException)
+				{
+					// The controller no longer answers: FormR1 stays hidden, as it closes on the
+					// disconnect, and this window still closes.
+				}
 
 			}
 
