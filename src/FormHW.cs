@@ -166,5 +166,15 @@ namespace SelnoMex
 			timerLookForESC.Stop();
 			CloseLink();
 		}
+
+		/// <summary>
+		/// Disposes the timer with the window, so a disposed window stops looking (and opening windows).
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
 	}
 }
