@@ -60,13 +60,6 @@ namespace SelnoMex
 			this.ResumeLayout(false);
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
 		/// <summary>
 		/// Applies the main window's skin, as the settings windows do theirs.
 		/// </summary>
