@@ -363,15 +363,15 @@ namespace SelnoMex
         #region Web Server Launches
 
         /// <summary>
-        /// Process.Start with a web address opens it in the default browser.
+        /// xdg-open opens the address in the desktop's browser; Mono's Process.Start can't open an address itself.
         /// </summary>
         private void buttonUserProfiles_Click(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start(WEB_SETUPS_URL);
+            System.Diagnostics.Process.Start("xdg-open", WEB_SETUPS_URL);
         }
         private void buttonOnlineHelp_Click(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start(CURRENT_WEB_URL);
+            System.Diagnostics.Process.Start("xdg-open", CURRENT_WEB_URL);
         }
 
         #endregion

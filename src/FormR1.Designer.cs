@@ -60,6 +60,7 @@ namespace SelnoMex
             // buttonExportSetup
             // 
             this.buttonExportSetup.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonExportSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonExportSetup.ForeColor = System.Drawing.Color.Black;
             this.buttonExportSetup.Location = new System.Drawing.Point(212, 224);
             this.buttonExportSetup.Name = "buttonExportSetup";
@@ -73,6 +74,7 @@ namespace SelnoMex
             // buttonOnlineSetups
             // 
             this.buttonOnlineSetups.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonOnlineSetups.BackColor = System.Drawing.SystemColors.Control;
             this.buttonOnlineSetups.ForeColor = System.Drawing.Color.Black;
             this.buttonOnlineSetups.Location = new System.Drawing.Point(212, 77);
             this.buttonOnlineSetups.Name = "buttonOnlineSetups";
@@ -120,7 +122,7 @@ namespace SelnoMex
             this.textBoxSetupGearing.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupGearing.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupGearing.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupGearing.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupGearing.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupGearing.Location = new System.Drawing.Point(6, 245);
             this.textBoxSetupGearing.MaxLength = 20;
             this.textBoxSetupGearing.Name = "textBoxSetupGearing";
@@ -139,7 +141,7 @@ namespace SelnoMex
             this.textBoxSetupRotor.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupRotor.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupRotor.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupRotor.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupRotor.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupRotor.Location = new System.Drawing.Point(6, 218);
             this.textBoxSetupRotor.MaxLength = 20;
             this.textBoxSetupRotor.Name = "textBoxSetupRotor";
@@ -153,7 +155,7 @@ namespace SelnoMex
             this.textBoxSetupEndbellTiming.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupEndbellTiming.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupEndbellTiming.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupEndbellTiming.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupEndbellTiming.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupEndbellTiming.Location = new System.Drawing.Point(6, 192);
             this.textBoxSetupEndbellTiming.MaxLength = 20;
             this.textBoxSetupEndbellTiming.Name = "textBoxSetupEndbellTiming";
@@ -167,7 +169,7 @@ namespace SelnoMex
             this.textBoxSetupMotor.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupMotor.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupMotor.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupMotor.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupMotor.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupMotor.Location = new System.Drawing.Point(6, 164);
             this.textBoxSetupMotor.MaxLength = 20;
             this.textBoxSetupMotor.Name = "textBoxSetupMotor";
@@ -181,7 +183,7 @@ namespace SelnoMex
             this.textBoxSetupBattery.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupBattery.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupBattery.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupBattery.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupBattery.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupBattery.Location = new System.Drawing.Point(6, 137);
             this.textBoxSetupBattery.MaxLength = 20;
             this.textBoxSetupBattery.Name = "textBoxSetupBattery";
@@ -195,7 +197,7 @@ namespace SelnoMex
             this.textBoxSetupTrackSurface.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupTrackSurface.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupTrackSurface.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupTrackSurface.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupTrackSurface.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupTrackSurface.Location = new System.Drawing.Point(6, 110);
             this.textBoxSetupTrackSurface.MaxLength = 20;
             this.textBoxSetupTrackSurface.Name = "textBoxSetupTrackSurface";
@@ -209,7 +211,7 @@ namespace SelnoMex
             this.textBoxSetupVehicle.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupVehicle.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupVehicle.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupVehicle.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupVehicle.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupVehicle.Location = new System.Drawing.Point(6, 80);
             this.textBoxSetupVehicle.MaxLength = 20;
             this.textBoxSetupVehicle.Name = "textBoxSetupVehicle";
@@ -223,7 +225,7 @@ namespace SelnoMex
             this.textBoxSetupDriver.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupDriver.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupDriver.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupDriver.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupDriver.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupDriver.Location = new System.Drawing.Point(6, 54);
             this.textBoxSetupDriver.MaxLength = 20;
             this.textBoxSetupDriver.Name = "textBoxSetupDriver";
@@ -237,7 +239,7 @@ namespace SelnoMex
             this.textBoxSetupVersion.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBoxSetupVersion.ContextMenuStrip = this.contextMenuDummyPaste;
             this.textBoxSetupVersion.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxSetupVersion.ForeColor = System.Drawing.Color.Transparent;
+            this.textBoxSetupVersion.ForeColor = System.Drawing.Color.White;
             this.textBoxSetupVersion.Location = new System.Drawing.Point(6, 27);
             this.textBoxSetupVersion.MaxLength = 20;
             this.textBoxSetupVersion.Name = "textBoxSetupVersion";
@@ -347,6 +349,7 @@ namespace SelnoMex
             // buttonSaveSetup
             // 
             this.buttonSaveSetup.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonSaveSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonSaveSetup.ForeColor = System.Drawing.Color.Black;
             this.buttonSaveSetup.Location = new System.Drawing.Point(212, 175);
             this.buttonSaveSetup.Name = "buttonSaveSetup";
@@ -360,6 +363,7 @@ namespace SelnoMex
             // buttonLoadSetup
             // 
             this.buttonLoadSetup.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonLoadSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonLoadSetup.ForeColor = System.Drawing.Color.Black;
             this.buttonLoadSetup.Location = new System.Drawing.Point(212, 126);
             this.buttonLoadSetup.Name = "buttonLoadSetup";
