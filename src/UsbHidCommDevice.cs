@@ -125,9 +125,10 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				// Stored whole in one step: WritePacket may clear newPacket meanwhile when a reply
-				// comes after its read timed out.
-				newPacket = new Packet { Data = tempData };
+				// The packet is whole before it is seen: the next WritePacket may clear newPacket at once.
+				Packet received = new Packet();
+				received.Data = tempData;
+				newPacket = received;
 				Monitor.PulseAll(_waitLock);
 			}
 		}
