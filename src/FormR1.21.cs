@@ -635,10 +635,14 @@ namespace SelnoMex
         /// Runs once DoWork returns. Errors and cancellations only show a message; any other
         /// completion is treated as a disconnect, since DoWork only returns normally after one. The
         /// form then stops connection checks, closes the throttle profile form if _stateMgr holds
-        /// one at index 1, and closes itself.
+        /// one at index 1, and closes itself. When the user has closed the window, the watch ended
+        /// with it (FormR1_Closing drops the link) and nothing is left to do.
         /// </summary>
         private void backgroundWorkerPinger_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A notice here would run its own message loop, which takes the program's quit message.
+            if (IsDisposed)
+                return;
 
             // First, handle the case where an exception was thrown.
             if (e.Error != null)

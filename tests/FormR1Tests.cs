@@ -91,9 +91,23 @@ namespace SelnoMex.Tests
 			BackgroundWorker watch = Member<BackgroundWorker>(form, "backgroundWorkerPinger");
 			form.Close();
 			Assert.IsTrue(main.IsDisposed, "closing the settings window closes FormHW, which ends the program");
-			// Here the program would have ended; its connection watch stops and says goodbye.
-			Func<string> notice = Answer("OK");
-			WaitUntil(() => !watch.IsBusy && notice() != null);
+			// The connection watch ends with the window, quietly: a notice's message loop would
+			// take the program's quit message and keep it running.
+			bool noticed = false;
+			using (var look = new System.Windows.Forms.Timer { Interval = 50 })
+			{
+				look.Tick += delegate
+				{
+					foreach (MyMessageBox box in Application.OpenForms.OfType<MyMessageBox>().ToList())
+					{
+						noticed = true;
+						box.Close();
+					}
+				};
+				look.Start();
+				WaitUntil(() => !watch.IsBusy);
+			}
+			Assert.IsFalse(noticed);
 		}
 
 		[Test]
