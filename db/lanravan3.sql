@@ -46,6 +46,12 @@ INSERT INTO Defaults VALUES (4, 'BX1T factory settings',
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0,
 	0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 
+INSERT INTO Defaults VALUES (5, 'R2TM V274 factory settings',
+	85, 0, 99, 128, 3, 0, 0, 9, 128, 11, 204, 0, 178, 4, 2, 51,
+	255, 3, 3, 8, 91, 15, 61, 85, 0, 1, 0, 1, 1, 175, 10, 253,
+	11, 0, 25, 1, 44, 0, 175, 10, 253, 11, 0, 25, 1, 200, 25, 10,
+	60, 192, 237, 7, 252, 241, 230, 219, 0, 0, 0, 0, 0, 0, 0, 0);
+
 INSERT INTO Firmware (primary_key, esc_type, esc_name, firmware_version, release_version, default_key, data3)
 	VALUES (1, 'R2TM', 'R2TM V272', '272', 'V272', 1, ':1000000053656C6E6F4D6578205232544D20666991
 :10001000726D776172652056323732000000000041
@@ -95,6 +101,11 @@ INSERT INTO Firmware (primary_key, esc_type, esc_name, firmware_version, release
 	VALUES (10, 'BX1T', 'BX1T V212', '212', 'V212', 4, ':1000000053656C6E6F4D6578204258315420666997
 :10001000726D776172652056323132000000000047
 :081FF80042583154323132002D
+:00000001FF');
+INSERT INTO Firmware (primary_key, esc_type, esc_name, firmware_version, release_version, default_key, data3)
+	VALUES (11, 'R2TM', 'R2TM V274', '274', 'V274', 5, ':1000000053656C6E6F4D6578205232544D20666991
+:10001000726D77617265205632373400000000003F
+:081FF8005232544D323734001F
 :00000001FF');
 
 -- Every firmware comes with the same bootloader loader and bootloader images.

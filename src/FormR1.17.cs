@@ -682,7 +682,7 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Loads every firmware row for the current device type, highest firmware_version first.
-		/// The list box and text boxes are all bound through one DataViewManager, so selecting a
+		/// The list box and text boxes are all bound to the one Firmware table, so selecting a
 		/// list entry moves the text boxes to that row's fields.
 		/// </summary>
 		private void GetAllFirmWareVersionsFromDB()
@@ -714,25 +714,28 @@ namespace SelnoMex
 				// Create a DataView using the DefaultView. 
 				dviewmanager = dset.DefaultViewManager;
 					
-				listBox1.DataSource= dviewmanager;
+				// The list and the text boxes share the "Firmware" table, so they follow the same
+				// current row. (Mono's list box does not resolve a "Firmware.column" path on the
+				// DataViewManager: it shows one junk entry.)
+				listBox1.DataSource= dset.Tables["Firmware"];
 					
 				// The later DisplayMember assignment replaces this one, so entries are listed by
 				// firmware_version.
-				listBox1.DisplayMember = "Firmware.release_version";
+				listBox1.DisplayMember = "release_version";
 
-				listBox1.DisplayMember = "Firmware.firmware_version";
+				listBox1.DisplayMember = "firmware_version";
 
 				// Adding a second binding for the same Text property throws, so calling this
 				// method again on the same form would fail at this point.
-				textBoxUploadData.DataBindings.Add("Text",dviewmanager, "Firmware.esc_name");
+				textBoxUploadData.DataBindings.Add("Text",dset.Tables["Firmware"], "esc_name");
 
-				textBoxData1.DataBindings.Add("Text",dviewmanager, "Firmware.data1");
-				textBoxData2.DataBindings.Add("Text",dviewmanager, "Firmware.data2");
-				textBoxData3.DataBindings.Add("Text",dviewmanager, "Firmware.data3");
+				textBoxData1.DataBindings.Add("Text",dset.Tables["Firmware"], "data1");
+				textBoxData2.DataBindings.Add("Text",dset.Tables["Firmware"], "data2");
+				textBoxData3.DataBindings.Add("Text",dset.Tables["Firmware"], "data3");
 
-				textBoxVersionType.DataBindings.Add("Text", dviewmanager, "Firmware.release_version");
+				textBoxVersionType.DataBindings.Add("Text", dset.Tables["Firmware"], "release_version");
 
-				textBoxDefaultKey.DataBindings.Add("Text",dviewmanager, "Firmware.default_key");
+				textBoxDefaultKey.DataBindings.Add("Text",dset.Tables["Firmware"], "default_key");
 
 				myConn.Close();
 			}

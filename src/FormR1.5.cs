@@ -730,7 +730,7 @@ namespace SelnoMex
             // listBox1
             // 
             this.listBox1.BackColor = System.Drawing.Color.Black;
-            this.listBox1.ForeColor = System.Drawing.Color.Transparent;
+            this.listBox1.ForeColor = System.Drawing.Color.White; // was Transparent: Windows draws that white, Mono not at all
             this.listBox1.FormattingEnabled = true;
             this.listBox1.Location = new System.Drawing.Point(387, 182);
             this.listBox1.Name = "listBox1";

@@ -67,10 +67,11 @@ namespace SelnoMex
             hotwire_changes_15_35_x = "\n\nV15.35.x, DB contains V295 (2 Pole Motor Only) for ESCs M4TM and QSTM.\n\n  Defaults are same as V293 with the exception for sensored_only_custom_1 [28] which is now 1, Throttle Frequency for QSTM, which is now 17 at [13], and lanravan_reserve [55] which is now 40. The value placed in lanravan_reserve is no longer overwritten when user updates/reverts the ESC firmware, and loading Defaults for another ESC version also no longer overwrites [lanravan_reserve], the purpose being to forensically determine if V295 was ever installed on the ESC. Timing Profile C1 for M4TM and QSTM will now show Sensored-Only controls, where it previously showed Dual Mode controls. \n\n";
             hotwire_changes_15_37_x = "\n\nV15.37.x, DB contains V295 (2 Pole Motor Only) for ESC M4TM.\n\n  Defaults are same as V293 with the exception for sensored_only_custom_1 [28] which is now 1, Timing Mix is now 0 at [12] for M4TM295, and all ESCs for V293.  Memory Location lanravan_reserve [55] is now 40. The value placed in lanravan_reserve is no longer overwritten when user updates/reverts the ESC firmware, and loading Defaults for another ESC version also no longer overwrites [lanravan_reserve], the purpose being to forensically determine if V295 was ever installed on the ESC. Timing Profile C1 for M4TM and QSTM will now show Sensored-Only controls, where it previously showed Dual Mode controls. \n\n";
 
-            // Holds 56 factory bytes, fewer than the 100-slot user buffers below. The higher slots
-            // of the index table, such as version_location at 99, have no counterpart in this
-            // array.
+            // Holds 56 factory bytes, padded with 0 to the 100 slots of the user buffers below:
+            // before the database's defaults replace it, the converters read its higher slots
+            // too (unknown_60 at 98 below version 267).
             defaultvalues = new byte[] { 85, 0, 99, 128, 3, 0, 0, 9, 128, 11, 204, 0, 178, 4, 2, 1, 255, 3, 3, 8, 91, 15, 61, 85, 0, 1, 0, 1, 1, 175, 10, 253, 11, 0, 25, 1, 44, 0, 175, 10, 253, 11, 0, 25, 1, 200, 25, 10, 60, 192, 237, 7, 252, 241, 230, 219 };
+            System.Array.Resize(ref defaultvalues, 100);
             // Each throttle table holds 64 entries starting at 0. The five RS tables never
             // decrease from one entry to the next, and each climbs at its own rate toward the top
             // of the byte range.

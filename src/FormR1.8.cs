@@ -191,6 +191,8 @@ namespace SelnoMex {
 								string dialogResult1 = CustomMessageBox.MyMessageBox.ShowBox(buttonItemNum, "TIP: After updating, restore the current setup (that you are about to save) by navigating to the 'Setup' tab, then select 'Load Setup' then 'Apply'.", 255, 0, 0);
 								
 								bool dialogResult2 = false;
+								// The setup saved is the controller's: the controls are filled first.
+								PopulateControlsWithESCvalues();
 								DoAllTheStuffThatTheSaveProfileButtonDoes(dialogResult2);
 								
 								
@@ -240,6 +242,10 @@ namespace SelnoMex {
 							buttonDisplayDefaults.Enabled = false;
 							buttonViewAllVersions.Enabled = false;
 						}
+						// The controls are filled from the controller as on the database path;
+						// GetInfoFromDB, finding no rows, takes the controller's settings as defaults.
+						GetInfoFromDB();
+						PopulateControlsWithESCvalues();
 					} else {
 						// An outdated controller cannot be updated without the database, so the
 						// form informs the user and closes.

@@ -125,8 +125,11 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				newPacket = new Packet();
-				newPacket.Data = tempData;
+				// Built before it is stored: a WritePacket on another thread may clear newPacket
+				// at any moment, and a late reply read back from the field was then null.
+				Packet received = new Packet();
+				received.Data = tempData;
+				newPacket = received;
 				Monitor.PulseAll(_waitLock);
 			}
 		}
