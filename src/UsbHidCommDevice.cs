@@ -125,8 +125,7 @@ namespace SelnoMex
 					// Copies buffer bytes 1 to 13, skipping the first byte of the input report.
 					tempData[i]=inRep.Buffer[i+1];
 				}
-				// Built before it is stored: a WritePacket on another thread may clear newPacket
-				// at any moment, and a late reply read back from the field was then null.
+				// The packet is whole before it is seen: the next WritePacket may clear newPacket at once.
 				Packet received = new Packet();
 				received.Data = tempData;
 				newPacket = received;
