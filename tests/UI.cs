@@ -43,7 +43,7 @@ namespace SelnoMex.Tests
 					if (form is FormB1)
 						((FormB1)form)._commDev = null;
 				}
-				for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && Application.OpenForms.Cast<Form>().Any(f => f is FormR1 || f is FormB1); Thread.Sleep(10))
+				for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && Application.OpenForms.Cast<Form>().Any(f => (f is FormR1 || f is FormB1) && !f.IsDisposed); Thread.Sleep(10))
 					Application.DoEvents();
 			}
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
