@@ -37,18 +37,6 @@ namespace SelnoMex.Tests
 			pressed.PerformClick();
 		}
 
-		/// <summary>As UI.Start, with the controller's settings image set before the window reads it.</summary>
-		private static FormB1 Start(string identity, byte[] settings)
-		{
-			SimulatedController.Answering = true;
-			SimulatedController.Plug(identity, CommDeviceTests.NewFolder());
-			settings.CopyTo(SimulatedController.Instance.Settings, 0);
-			new FormHW();
-			FormB1 form = null;
-			WaitUntil(() => (form = Application.OpenForms.OfType<FormB1>().FirstOrDefault(f => f.Visible)) != null);
-			return form;
-		}
-
 		private static ToolStripItem MenuItem(Form form, string trackBar, string item)
 		{
 			return Find<TrackBar>(form, trackBar).ContextMenuStrip.Items[item];
@@ -185,7 +173,7 @@ namespace SelnoMex.Tests
 			};
 			foreach (var c in cases)
 			{
-				FormB1 form = Start(c.Item1, image);
+				FormB1 form = Start<FormB1>(c.Item1, image);
 				Assert.AreEqual("50", Led(form, "labelDragBrakeLED"), c.Item1);
 				Assert.AreEqual("40", Led(form, "labelCurrentLimitLED"), c.Item1);
 				Assert.AreEqual("Custom", Led(form, "labelVoltageCutoffLED"), c.Item1);

@@ -14,12 +14,15 @@ namespace SelnoMex.Tests
 	{
 		/// <summary>
 		/// Starts the program (FormHW) with a new simulated controller of that identity and returns
-		/// the settings window FormHW opens for it.
+		/// the settings window FormHW opens for it; settings, when given, are put into the
+		/// controller's settings image before the window reads it.
 		/// </summary>
-		public static T Start<T>(string identity) where T : Form
+		public static T Start<T>(string identity, byte[] settings = null) where T : Form
 		{
 			SimulatedController.Answering = true;
 			SimulatedController.Plug(identity, CommDeviceTests.NewFolder());
+			if (settings != null)
+				settings.CopyTo(SimulatedController.Instance.Settings, 0);
 			new FormHW();
 			T form = null;
 			WaitUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
