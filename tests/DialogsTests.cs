@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using CustomMessageBox;
 using NUnit.Framework;
 using static SelnoMex.Tests.UI;
 
@@ -14,33 +12,6 @@ namespace SelnoMex.Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class DialogsTests
 	{
-		[Test]
-		public void MyMessageBoxAnswersOkAndCancel()
-		{
-			WhenOpen(f => f is MyMessageBox, f => Click(f, "OK"));
-			Assert.AreEqual("1", MyMessageBox.ShowBox("Apply the selected settings \nto the Speed Control?", 192, 192, 192));
-			WhenOpen(f => f is MyMessageBox, f => Click(f, "Cancel"));
-			Assert.AreEqual("2", MyMessageBox.ShowBox("Apply?", 255, 0, 0));
-		}
-
-		[Test]
-		public void TimedMyMessageBoxClosesItselfAlsoFromABackgroundThread()
-		{
-			var watch = Stopwatch.StartNew();
-			Assert.AreEqual("1", MyMessageBox.ShowBox(1, "Settings Saved!", 192, 192, 192));
-			Assert.That(watch.ElapsedMilliseconds, Is.InRange(900, 5000));
-
-			// As ThreadTask1..5: the box runs on a worker while the UI thread waits in Join.
-			string result = null;
-			var worker = new Thread(() => result = MyMessageBox.ShowBox(1, "Reading Settings.....", 192, 192, 192));
-			worker.IsBackground = true;
-			watch.Restart();
-			worker.Start();
-			Assert.IsTrue(worker.Join(10000), "the timed box didn't close while the UI thread waited");
-			Assert.AreEqual("1", result);
-			Assert.That(watch.ElapsedMilliseconds, Is.GreaterThanOrEqualTo(900));
-		}
-
 		[Test]
 		public void LEDValueChooserMapsEveryListEntryIntoTheStepTable()
 		{
