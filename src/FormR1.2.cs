@@ -534,6 +534,7 @@ namespace SelnoMex
             // downbutton0
             // 
             this.downbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton0.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton0.ForeColor = System.Drawing.Color.Black;
             this.downbutton0.Location = new System.Drawing.Point(8, 205);
             this.downbutton0.Name = "downbutton0";
@@ -547,6 +548,7 @@ namespace SelnoMex
             // downbutton7
             // 
             this.downbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton7.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton7.ForeColor = System.Drawing.Color.Black;
             this.downbutton7.Location = new System.Drawing.Point(57, 205);
             this.downbutton7.Name = "downbutton7";
@@ -689,6 +691,7 @@ namespace SelnoMex
             // downbuttonBrakeFrequencySlope
             // 
             this.downbuttonBrakeFrequencySlope.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonBrakeFrequencySlope.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonBrakeFrequencySlope.ForeColor = System.Drawing.Color.Black;
             this.downbuttonBrakeFrequencySlope.Location = new System.Drawing.Point(257, 205);
             this.downbuttonBrakeFrequencySlope.Name = "downbuttonBrakeFrequencySlope";
@@ -702,7 +705,8 @@ namespace SelnoMex
             // 
             // upbuttonBrakeFrequencySlope
             // 
-            this.upbuttonBrakeFrequencySlope.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBrakeFrequencySlope.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBrakeFrequencySlope.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonBrakeFrequencySlope.ForeColor = System.Drawing.Color.Black;
             this.upbuttonBrakeFrequencySlope.Location = new System.Drawing.Point(256, 12);
             this.upbuttonBrakeFrequencySlope.Name = "upbuttonBrakeFrequencySlope";
@@ -759,6 +763,7 @@ namespace SelnoMex
             // downbuttonActiveBrake
             // 
             this.downbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonActiveBrake.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonActiveBrake.ForeColor = System.Drawing.Color.Black;
             this.downbuttonActiveBrake.Location = new System.Drawing.Point(210, 205);
             this.downbuttonActiveBrake.Name = "downbuttonActiveBrake";
@@ -772,7 +777,8 @@ namespace SelnoMex
             // 
             // upbuttonActiveBrake
             // 
-            this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonActiveBrake.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonActiveBrake.ForeColor = System.Drawing.Color.Black;
             this.upbuttonActiveBrake.Location = new System.Drawing.Point(209, 12);
             this.upbuttonActiveBrake.Name = "upbuttonActiveBrake";
@@ -826,7 +832,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemActiveBrakeMax
             // 
-            this.toolStripMenuItemActiveBrakeMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemActiveBrakeMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemActiveBrakeMax.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStripMenuItemActiveBrakeMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemActiveBrakeMax.Name = "toolStripMenuItemActiveBrakeMax";
@@ -836,7 +842,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemActiveBrakeMin
             // 
-            this.toolStripMenuItemActiveBrakeMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemActiveBrakeMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemActiveBrakeMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemActiveBrakeMin.Name = "toolStripMenuItemActiveBrakeMin";
             this.toolStripMenuItemActiveBrakeMin.Size = new System.Drawing.Size(151, 22);
@@ -863,6 +869,7 @@ namespace SelnoMex
             // downbuttonBrakeMinimum
             // 
             this.downbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonBrakeMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonBrakeMinimum.ForeColor = System.Drawing.Color.Black;
             this.downbuttonBrakeMinimum.Location = new System.Drawing.Point(159, 205);
             this.downbuttonBrakeMinimum.Name = "downbuttonBrakeMinimum";
@@ -875,7 +882,8 @@ namespace SelnoMex
             // 
             // upbuttonBrakeMinimum
             // 
-            this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBrakeMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonBrakeMinimum.ForeColor = System.Drawing.Color.Black;
             this.upbuttonBrakeMinimum.Location = new System.Drawing.Point(158, 12);
             this.upbuttonBrakeMinimum.Name = "upbuttonBrakeMinimum";

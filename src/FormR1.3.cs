@@ -28,7 +28,8 @@ namespace SelnoMex {
             // 
             // upbutton3b
             // 
-            this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton3b.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton3b.ForeColor = System.Drawing.Color.Black;
             this.upbutton3b.Location = new System.Drawing.Point(107, 12);
             this.upbutton3b.Name = "upbutton3b";
@@ -70,7 +71,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemPCMax
             // 
-            this.toolStripMenuItemPCMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemPCMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemPCMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemPCMax.Name = "toolStripMenuItemPCMax";
             this.toolStripMenuItemPCMax.Size = new System.Drawing.Size(145, 22);
@@ -79,7 +80,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemPCMin
             // 
-            this.toolStripMenuItemPCMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemPCMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemPCMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemPCMin.Name = "toolStripMenuItemPCMin";
             this.toolStripMenuItemPCMin.Size = new System.Drawing.Size(145, 22);
@@ -88,7 +89,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemPCDefault
             // 
-            this.toolStripMenuItemPCDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemPCDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemPCDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemPCDefault.Name = "toolStripMenuItemPCDefault";
             this.toolStripMenuItemPCDefault.Size = new System.Drawing.Size(145, 22);
@@ -133,6 +134,7 @@ namespace SelnoMex {
             // downbutton3b
             // 
             this.downbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton3b.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton3b.ForeColor = System.Drawing.Color.Black;
             this.downbutton3b.Location = new System.Drawing.Point(108, 205);
             this.downbutton3b.Name = "downbutton3b";
@@ -212,7 +214,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemBSMax
             // 
-            this.toolStripMenuItemBSMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBSMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBSMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBSMax.Name = "toolStripMenuItemBSMax";
             this.toolStripMenuItemBSMax.Size = new System.Drawing.Size(145, 22);
@@ -221,7 +223,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemBSMin
             // 
-            this.toolStripMenuItemBSMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBSMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBSMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBSMin.Name = "toolStripMenuItemBSMin";
             this.toolStripMenuItemBSMin.Size = new System.Drawing.Size(145, 22);
@@ -230,7 +232,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemBSDefault
             // 
-            this.toolStripMenuItemBSDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBSDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBSDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBSDefault.Name = "toolStripMenuItemBSDefault";
             this.toolStripMenuItemBSDefault.Size = new System.Drawing.Size(145, 22);
@@ -289,7 +291,8 @@ namespace SelnoMex {
             // 
             // upbutton0
             // 
-            this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton0.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton0.ForeColor = System.Drawing.Color.Black;
             this.upbutton0.Location = new System.Drawing.Point(7, 12);
             this.upbutton0.Name = "upbutton0";
@@ -333,7 +336,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemDragBrakeMax
             // 
-            this.toolStripMenuItemDragBrakeMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemDragBrakeMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemDragBrakeMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemDragBrakeMax.Name = "toolStripMenuItemDragBrakeMax";
             this.toolStripMenuItemDragBrakeMax.Size = new System.Drawing.Size(145, 22);
@@ -342,7 +345,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemDragBrakeMin
             // 
-            this.toolStripMenuItemDragBrakeMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemDragBrakeMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemDragBrakeMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemDragBrakeMin.Name = "toolStripMenuItemDragBrakeMin";
             this.toolStripMenuItemDragBrakeMin.Size = new System.Drawing.Size(145, 22);
@@ -351,7 +354,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemDragBrakeDefault
             // 
-            this.toolStripMenuItemDragBrakeDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemDragBrakeDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemDragBrakeDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemDragBrakeDefault.Name = "toolStripMenuItemDragBrakeDefault";
             this.toolStripMenuItemDragBrakeDefault.Size = new System.Drawing.Size(145, 22);
@@ -396,7 +399,8 @@ namespace SelnoMex {
             // 
             // upbutton7
             // 
-            this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton7.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton7.ForeColor = System.Drawing.Color.Black;
             this.upbutton7.Location = new System.Drawing.Point(56, 12);
             this.upbutton7.Name = "upbutton7";
@@ -423,7 +427,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemRSMax
             // 
-            this.toolStripMenuItemRSMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemRSMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemRSMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemRSMax.Name = "toolStripMenuItemRSMax";
             this.toolStripMenuItemRSMax.Size = new System.Drawing.Size(145, 22);
@@ -432,7 +436,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemRSMin
             // 
-            this.toolStripMenuItemRSMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemRSMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemRSMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemRSMin.Name = "toolStripMenuItemRSMin";
             this.toolStripMenuItemRSMin.Size = new System.Drawing.Size(145, 22);
@@ -441,7 +445,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemRSDef
             // 
-            this.toolStripMenuItemRSDef.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemRSDef.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemRSDef.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemRSDef.Name = "toolStripMenuItemRSDef";
             this.toolStripMenuItemRSDef.Size = new System.Drawing.Size(145, 22);
@@ -517,7 +521,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemVCCustom
             // 
-            this.toolStripMenuItemVCCustom.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemVCCustom.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemVCCustom.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemVCCustom.Name = "toolStripMenuItemVCCustom";
             this.toolStripMenuItemVCCustom.Size = new System.Drawing.Size(154, 22);
@@ -531,7 +535,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemVC3S
             // 
-            this.toolStripMenuItemVC3S.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemVC3S.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemVC3S.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemVC3S.Name = "toolStripMenuItemVC3S";
             this.toolStripMenuItemVC3S.Size = new System.Drawing.Size(154, 22);
@@ -540,7 +544,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemVC2S
             // 
-            this.toolStripMenuItemVC2S.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemVC2S.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemVC2S.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemVC2S.Name = "toolStripMenuItemVC2S";
             this.toolStripMenuItemVC2S.Size = new System.Drawing.Size(154, 22);
@@ -549,7 +553,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItemVC1S
             // 
-            this.toolStripMenuItemVC1S.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemVC1S.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemVC1S.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemVC1S.Name = "toolStripMenuItemVC1S";
             this.toolStripMenuItemVC1S.Size = new System.Drawing.Size(154, 22);
@@ -599,7 +603,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItem1
             // 
-            this.toolStripMenuItem1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem1.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem1.ForeColor = System.Drawing.Color.Yellow;
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(153, 22);
@@ -608,6 +612,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItem2
             // 
+            this.toolStripMenuItem2.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem2.ForeColor = System.Drawing.Color.Yellow;
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(153, 22);
@@ -616,6 +621,7 @@ namespace SelnoMex {
             // 
             // toolStripMenuItem3
             // 
+            this.toolStripMenuItem3.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem3.ForeColor = System.Drawing.Color.Yellow;
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(153, 22);
@@ -733,6 +739,7 @@ namespace SelnoMex {
             // downbuttonLaunchPower
             // 
             this.downbuttonLaunchPower.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonLaunchPower.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonLaunchPower.ForeColor = System.Drawing.Color.Black;
             this.downbuttonLaunchPower.Location = new System.Drawing.Point(208, 205);
             this.downbuttonLaunchPower.Name = "downbuttonLaunchPower";
@@ -746,7 +753,8 @@ namespace SelnoMex {
             // 
             // upbuttonLaunchPower
             // 
-            this.upbuttonLaunchPower.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonLaunchPower.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonLaunchPower.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonLaunchPower.ForeColor = System.Drawing.Color.Black;
             this.upbuttonLaunchPower.Location = new System.Drawing.Point(208, 12);
             this.upbuttonLaunchPower.Name = "upbuttonLaunchPower";
@@ -800,7 +808,8 @@ namespace SelnoMex {
             // 
             // upbuttonLaunch277
             // 
-            this.upbuttonLaunch277.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonLaunch277.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonLaunch277.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonLaunch277.ForeColor = System.Drawing.Color.Black;
             this.upbuttonLaunch277.Location = new System.Drawing.Point(158, 13);
             this.upbuttonLaunch277.Name = "upbuttonLaunch277";
@@ -815,6 +824,7 @@ namespace SelnoMex {
             // downbuttonLaunch277
             // 
             this.downbuttonLaunch277.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonLaunch277.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonLaunch277.ForeColor = System.Drawing.Color.Black;
             this.downbuttonLaunch277.Location = new System.Drawing.Point(159, 206);
             this.downbuttonLaunch277.Name = "downbuttonLaunch277";
@@ -873,6 +883,7 @@ namespace SelnoMex {
             // downbuttonPower277
             // 
             this.downbuttonPower277.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonPower277.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonPower277.ForeColor = System.Drawing.Color.Black;
             this.downbuttonPower277.Location = new System.Drawing.Point(257, 205);
             this.downbuttonPower277.Name = "downbuttonPower277";
@@ -885,7 +896,8 @@ namespace SelnoMex {
             // 
             // upbuttonPower277
             // 
-            this.upbuttonPower277.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonPower277.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonPower277.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonPower277.ForeColor = System.Drawing.Color.Black;
             this.upbuttonPower277.Location = new System.Drawing.Point(259, 12);
             this.upbuttonPower277.Name = "upbuttonPower277";
@@ -943,6 +955,7 @@ namespace SelnoMex {
             // downbutton3
             // 
             this.downbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton3.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton3.ForeColor = System.Drawing.Color.Black;
             this.downbutton3.Location = new System.Drawing.Point(107, 205);
             this.downbutton3.Name = "downbutton3";
@@ -955,7 +968,8 @@ namespace SelnoMex {
             // 
             // upbuttonMaxPowerIncrement
             // 
-            this.upbuttonMaxPowerIncrement.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonMaxPowerIncrement.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonMaxPowerIncrement.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonMaxPowerIncrement.ForeColor = System.Drawing.Color.Black;
             this.upbuttonMaxPowerIncrement.Location = new System.Drawing.Point(157, 12);
             this.upbuttonMaxPowerIncrement.Name = "upbuttonMaxPowerIncrement";
@@ -970,6 +984,7 @@ namespace SelnoMex {
             // downbuttonMaxPowerIncrement
             // 
             this.downbuttonMaxPowerIncrement.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonMaxPowerIncrement.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonMaxPowerIncrement.ForeColor = System.Drawing.Color.Black;
             this.downbuttonMaxPowerIncrement.Location = new System.Drawing.Point(158, 205);
             this.downbuttonMaxPowerIncrement.Name = "downbuttonMaxPowerIncrement";
@@ -984,6 +999,7 @@ namespace SelnoMex {
             // downbuttonThrottleMinimum
             // 
             this.downbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonThrottleMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonThrottleMinimum.ForeColor = System.Drawing.Color.Black;
             this.downbuttonThrottleMinimum.Location = new System.Drawing.Point(209, 205);
             this.downbuttonThrottleMinimum.Name = "downbuttonThrottleMinimum";
@@ -996,7 +1012,8 @@ namespace SelnoMex {
             // 
             // upbuttonThrottleMinimum
             // 
-            this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonThrottleMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonThrottleMinimum.ForeColor = System.Drawing.Color.Black;
             this.upbuttonThrottleMinimum.Location = new System.Drawing.Point(209, 12);
             this.upbuttonThrottleMinimum.Name = "upbuttonThrottleMinimum";
@@ -1010,6 +1027,7 @@ namespace SelnoMex {
             // downbutton4
             // 
             this.downbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton4.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton4.ForeColor = System.Drawing.Color.Black;
             this.downbutton4.Location = new System.Drawing.Point(8, 205);
             this.downbutton4.Name = "downbutton4";
@@ -1022,8 +1040,8 @@ namespace SelnoMex {
             // 
             // upbutton4
             // 
-            this.upbutton4.BackColor = System.Drawing.Color.Transparent;
-            this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton4.BackColor = System.Drawing.SystemColors.Control;
+            this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbutton4.ForeColor = System.Drawing.Color.Black;
             this.upbutton4.Location = new System.Drawing.Point(7, 12);
             this.upbutton4.Name = "upbutton4";
@@ -1036,7 +1054,8 @@ namespace SelnoMex {
             // 
             // upbutton3
             // 
-            this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton3.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton3.ForeColor = System.Drawing.Color.Black;
             this.upbutton3.Location = new System.Drawing.Point(106, 12);
             this.upbutton3.Name = "upbutton3";
@@ -1050,6 +1069,7 @@ namespace SelnoMex {
             // downbutton6
             // 
             this.downbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbutton6.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton6.ForeColor = System.Drawing.Color.Black;
             this.downbutton6.Location = new System.Drawing.Point(257, 205);
             this.downbutton6.Name = "downbutton6";
@@ -1061,7 +1081,8 @@ namespace SelnoMex {
             // 
             // upbutton6
             // 
-            this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton6.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton6.ForeColor = System.Drawing.Color.Black;
             this.upbutton6.Location = new System.Drawing.Point(259, 12);
             this.upbutton6.Name = "upbutton6";
@@ -1074,7 +1095,7 @@ namespace SelnoMex {
             // 
             // downbutton2
             // 
-            this.downbutton2.BackColor = System.Drawing.Color.Transparent;
+            this.downbutton2.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.downbutton2.ForeColor = System.Drawing.Color.Black;
             this.downbutton2.Location = new System.Drawing.Point(57, 205);
@@ -1088,8 +1109,8 @@ namespace SelnoMex {
             // 
             // upbutton2
             // 
-            this.upbutton2.BackColor = System.Drawing.Color.Transparent;
-            this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton2.BackColor = System.Drawing.SystemColors.Control;
+            this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbutton2.ForeColor = System.Drawing.Color.Black;
             this.upbutton2.Location = new System.Drawing.Point(56, 12);
             this.upbutton2.Name = "upbutton2";

@@ -260,7 +260,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP7
             // 
-            this.toolStripMenuItemTP7.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP7.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP7.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP7.Name = "toolStripMenuItemTP7";
             this.toolStripMenuItemTP7.Size = new System.Drawing.Size(232, 22);
@@ -269,7 +269,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP6
             // 
-            this.toolStripMenuItemTP6.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP6.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP6.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP6.Name = "toolStripMenuItemTP6";
             this.toolStripMenuItemTP6.Size = new System.Drawing.Size(232, 22);
@@ -283,7 +283,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP5
             // 
-            this.toolStripMenuItemTP5.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP5.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP5.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP5.Name = "toolStripMenuItemTP5";
             this.toolStripMenuItemTP5.Size = new System.Drawing.Size(232, 22);
@@ -292,7 +292,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP4
             // 
-            this.toolStripMenuItemTP4.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP4.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP4.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP4.Name = "toolStripMenuItemTP4";
             this.toolStripMenuItemTP4.Size = new System.Drawing.Size(232, 22);
@@ -301,7 +301,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP3
             // 
-            this.toolStripMenuItemTP3.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP3.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP3.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP3.Name = "toolStripMenuItemTP3";
             this.toolStripMenuItemTP3.Size = new System.Drawing.Size(232, 22);
@@ -310,7 +310,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP2
             // 
-            this.toolStripMenuItemTP2.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP2.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP2.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP2.Name = "toolStripMenuItemTP2";
             this.toolStripMenuItemTP2.Size = new System.Drawing.Size(232, 22);
@@ -319,7 +319,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemTP1
             // 
-            this.toolStripMenuItemTP1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemTP1.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemTP1.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemTP1.Name = "toolStripMenuItemTP1";
             this.toolStripMenuItemTP1.Size = new System.Drawing.Size(232, 22);
@@ -448,7 +448,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemNeutralWidthMax
             // 
-            this.toolStripMenuItemNeutralWidthMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemNeutralWidthMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemNeutralWidthMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemNeutralWidthMax.Name = "toolStripMenuItemNeutralWidthMax";
             this.toolStripMenuItemNeutralWidthMax.Size = new System.Drawing.Size(150, 22);
@@ -457,7 +457,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemNeutralWidthMin
             // 
-            this.toolStripMenuItemNeutralWidthMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemNeutralWidthMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemNeutralWidthMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemNeutralWidthMin.Name = "toolStripMenuItemNeutralWidthMin";
             this.toolStripMenuItemNeutralWidthMin.Size = new System.Drawing.Size(150, 22);
@@ -466,7 +466,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemNeutralWidthDefault
             // 
-            this.toolStripMenuItemNeutralWidthDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemNeutralWidthDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemNeutralWidthDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemNeutralWidthDefault.Name = "toolStripMenuItemNeutralWidthDefault";
             this.toolStripMenuItemNeutralWidthDefault.Size = new System.Drawing.Size(150, 22);
@@ -537,7 +537,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemCurrentLimitMax
             // 
-            this.toolStripMenuItemCurrentLimitMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemCurrentLimitMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemCurrentLimitMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemCurrentLimitMax.Name = "toolStripMenuItemCurrentLimitMax";
             this.toolStripMenuItemCurrentLimitMax.Size = new System.Drawing.Size(145, 22);
@@ -546,7 +546,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemCurrentLimitMin
             // 
-            this.toolStripMenuItemCurrentLimitMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemCurrentLimitMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemCurrentLimitMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemCurrentLimitMin.Name = "toolStripMenuItemCurrentLimitMin";
             this.toolStripMenuItemCurrentLimitMin.Size = new System.Drawing.Size(145, 22);
@@ -555,7 +555,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemCurrentLimitDefault
             // 
-            this.toolStripMenuItemCurrentLimitDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemCurrentLimitDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemCurrentLimitDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemCurrentLimitDefault.Name = "toolStripMenuItemCurrentLimitDefault";
             this.toolStripMenuItemCurrentLimitDefault.Size = new System.Drawing.Size(145, 22);
@@ -751,7 +751,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType6
             // 
-            this.toolStripMenuItemMotorType6.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType6.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType6.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType6.Name = "toolStripMenuItemMotorType6";
             this.toolStripMenuItemMotorType6.Size = new System.Drawing.Size(259, 22);
@@ -760,7 +760,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType5
             // 
-            this.toolStripMenuItemMotorType5.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType5.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType5.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType5.Name = "toolStripMenuItemMotorType5";
             this.toolStripMenuItemMotorType5.Size = new System.Drawing.Size(259, 22);
@@ -769,7 +769,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType4
             // 
-            this.toolStripMenuItemMotorType4.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType4.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType4.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType4.Name = "toolStripMenuItemMotorType4";
             this.toolStripMenuItemMotorType4.Size = new System.Drawing.Size(259, 22);
@@ -783,7 +783,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType3
             // 
-            this.toolStripMenuItemMotorType3.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType3.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType3.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType3.Name = "toolStripMenuItemMotorType3";
             this.toolStripMenuItemMotorType3.Size = new System.Drawing.Size(259, 22);
@@ -792,7 +792,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType2
             // 
-            this.toolStripMenuItemMotorType2.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType2.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType2.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType2.Name = "toolStripMenuItemMotorType2";
             this.toolStripMenuItemMotorType2.Size = new System.Drawing.Size(259, 22);
@@ -801,7 +801,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemMotorType1
             // 
-            this.toolStripMenuItemMotorType1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemMotorType1.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemMotorType1.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemMotorType1.Name = "toolStripMenuItemMotorType1";
             this.toolStripMenuItemMotorType1.Size = new System.Drawing.Size(259, 22);
@@ -873,6 +873,7 @@ namespace SelnoMex
             // downbuttonTM
             // 
             this.downbuttonTM.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonTM.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTM.ForeColor = System.Drawing.Color.Black;
             this.downbuttonTM.Location = new System.Drawing.Point(58, 205);
             this.downbuttonTM.Name = "downbuttonTM";
@@ -886,7 +887,8 @@ namespace SelnoMex
             // 
             // upbuttonTM
             // 
-            this.upbuttonTM.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTM.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTM.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTM.ForeColor = System.Drawing.Color.Black;
             this.upbuttonTM.Location = new System.Drawing.Point(56, 14);
             this.upbuttonTM.Name = "upbuttonTM";

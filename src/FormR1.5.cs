@@ -71,7 +71,8 @@ namespace SelnoMex
             // 
             // upbuttonBoost
             // 
-            this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBoost.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonBoost.ForeColor = System.Drawing.Color.Black;
             this.upbuttonBoost.Location = new System.Drawing.Point(6, 12);
             this.upbuttonBoost.Name = "upbuttonBoost";
@@ -86,6 +87,7 @@ namespace SelnoMex
             // downbuttonBoost
             // 
             this.downbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonBoost.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonBoost.ForeColor = System.Drawing.Color.Black;
             this.downbuttonBoost.Location = new System.Drawing.Point(7, 205);
             this.downbuttonBoost.Name = "downbuttonBoost";
@@ -142,6 +144,7 @@ namespace SelnoMex
             // downbuttonTurboDual
             // 
             this.downbuttonTurboDual.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonTurboDual.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTurboDual.ForeColor = System.Drawing.Color.Black;
             this.downbuttonTurboDual.Location = new System.Drawing.Point(5, 204);
             this.downbuttonTurboDual.Name = "downbuttonTurboDual";
@@ -182,7 +185,8 @@ namespace SelnoMex
             // 
             // upbuttonTurboDual
             // 
-            this.upbuttonTurboDual.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTurboDual.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTurboDual.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTurboDual.ForeColor = System.Drawing.Color.Black;
             this.upbuttonTurboDual.Location = new System.Drawing.Point(5, 11);
             this.upbuttonTurboDual.Name = "upbuttonTurboDual";
@@ -359,6 +363,7 @@ namespace SelnoMex
             // downbuttonTurbo
             // 
             this.downbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonTurbo.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTurbo.ForeColor = System.Drawing.Color.Black;
             this.downbuttonTurbo.Location = new System.Drawing.Point(4, 205);
             this.downbuttonTurbo.Name = "downbuttonTurbo";
@@ -399,7 +404,8 @@ namespace SelnoMex
             // 
             // upbuttonTurbo
             // 
-            this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTurbo.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTurbo.ForeColor = System.Drawing.Color.Black;
             this.upbuttonTurbo.Location = new System.Drawing.Point(4, 12);
             this.upbuttonTurbo.Name = "upbuttonTurbo";
@@ -921,7 +927,7 @@ namespace SelnoMex
             // 
             // toolStripMotorDirectionNormal
             // 
-            this.toolStripMotorDirectionNormal.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMotorDirectionNormal.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMotorDirectionNormal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toolStripMotorDirectionNormal.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMotorDirectionNormal.Name = "toolStripMotorDirectionNormal";
@@ -931,7 +937,7 @@ namespace SelnoMex
             // 
             // toolStripMotorDirectionRev
             // 
-            this.toolStripMotorDirectionRev.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMotorDirectionRev.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMotorDirectionRev.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMotorDirectionRev.Name = "toolStripMotorDirectionRev";
             this.toolStripMotorDirectionRev.Size = new System.Drawing.Size(200, 22);

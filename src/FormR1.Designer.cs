@@ -441,7 +441,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem4
             // 
-            this.toolStripMenuItem4.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem4.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem4.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new System.Drawing.Size(160, 22);
@@ -455,6 +455,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem11
             // 
+            this.toolStripMenuItem11.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem11.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem11.Name = "toolStripMenuItem11";
             this.toolStripMenuItem11.Size = new System.Drawing.Size(160, 22);
@@ -463,6 +464,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem12
             // 
+            this.toolStripMenuItem12.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem12.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem12.Name = "toolStripMenuItem12";
             this.toolStripMenuItem12.Size = new System.Drawing.Size(160, 22);
@@ -471,6 +473,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem13
             // 
+            this.toolStripMenuItem13.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem13.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem13.Name = "toolStripMenuItem13";
             this.toolStripMenuItem13.Size = new System.Drawing.Size(160, 22);
@@ -479,7 +482,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem8
             // 
-            this.toolStripMenuItem8.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem8.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem8.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem8.Name = "toolStripMenuItem8";
             this.toolStripMenuItem8.Size = new System.Drawing.Size(160, 22);
@@ -488,7 +491,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem9
             // 
-            this.toolStripMenuItem9.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem9.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem9.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem9.Name = "toolStripMenuItem9";
             this.toolStripMenuItem9.Size = new System.Drawing.Size(160, 22);
@@ -497,7 +500,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem10
             // 
-            this.toolStripMenuItem10.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem10.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem10.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem10.Name = "toolStripMenuItem10";
             this.toolStripMenuItem10.Size = new System.Drawing.Size(160, 22);
@@ -506,7 +509,8 @@ namespace SelnoMex
             // 
             // upbuttonVoltageCutoffRX8
             // 
-            this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonVoltageCutoffRX8.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonVoltageCutoffRX8.ForeColor = System.Drawing.Color.Black;
             this.upbuttonVoltageCutoffRX8.Location = new System.Drawing.Point(7, 12);
             this.upbuttonVoltageCutoffRX8.Name = "upbuttonVoltageCutoffRX8";
@@ -520,6 +524,7 @@ namespace SelnoMex
             // downbuttonVoltageCutoffRX8
             // 
             this.downbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonVoltageCutoffRX8.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonVoltageCutoffRX8.ForeColor = System.Drawing.Color.Black;
             this.downbuttonVoltageCutoffRX8.Location = new System.Drawing.Point(7, 204);
             this.downbuttonVoltageCutoffRX8.Name = "downbuttonVoltageCutoffRX8";
@@ -532,7 +537,8 @@ namespace SelnoMex
             // 
             // upbuttonVoltageCutoff
             // 
-            this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonVoltageCutoff.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonVoltageCutoff.Location = new System.Drawing.Point(7, 12);
             this.upbuttonVoltageCutoff.Name = "upbuttonVoltageCutoff";
             this.upbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
@@ -544,7 +550,8 @@ namespace SelnoMex
             // 
             // upbuttonMT
             // 
-            this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonMT.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonMT.ForeColor = System.Drawing.Color.Black;
             this.upbuttonMT.Location = new System.Drawing.Point(56, 12);
             this.upbuttonMT.Name = "upbuttonMT";
@@ -558,6 +565,7 @@ namespace SelnoMex
             // downbuttonMT
             // 
             this.downbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonMT.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonMT.ForeColor = System.Drawing.Color.Black;
             this.downbuttonMT.Location = new System.Drawing.Point(57, 205);
             this.downbuttonMT.Name = "downbuttonMT";
@@ -570,7 +578,8 @@ namespace SelnoMex
             // 
             // upButtonNumberOfCellsRX8G2
             // 
-            this.upButtonNumberOfCellsRX8G2.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upButtonNumberOfCellsRX8G2.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upButtonNumberOfCellsRX8G2.BackColor = System.Drawing.SystemColors.Control;
             this.upButtonNumberOfCellsRX8G2.ForeColor = System.Drawing.Color.Black;
             this.upButtonNumberOfCellsRX8G2.Location = new System.Drawing.Point(5, 12);
             this.upButtonNumberOfCellsRX8G2.Name = "upButtonNumberOfCellsRX8G2";
@@ -583,7 +592,8 @@ namespace SelnoMex
             // 
             // upButtonCellNumber
             // 
-            this.upButtonCellNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upButtonCellNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upButtonCellNumber.BackColor = System.Drawing.SystemColors.Control;
             this.upButtonCellNumber.ForeColor = System.Drawing.Color.Black;
             this.upButtonCellNumber.Location = new System.Drawing.Point(5, 12);
             this.upButtonCellNumber.Name = "upButtonCellNumber";
@@ -597,6 +607,7 @@ namespace SelnoMex
             // downButtonNumberOfCellsRX8G2
             // 
             this.downButtonNumberOfCellsRX8G2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downButtonNumberOfCellsRX8G2.BackColor = System.Drawing.SystemColors.Control;
             this.downButtonNumberOfCellsRX8G2.ForeColor = System.Drawing.Color.Black;
             this.downButtonNumberOfCellsRX8G2.Location = new System.Drawing.Point(9, 205);
             this.downButtonNumberOfCellsRX8G2.Name = "downButtonNumberOfCellsRX8G2";
@@ -611,6 +622,7 @@ namespace SelnoMex
             // downButtonCellNumber
             // 
             this.downButtonCellNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downButtonCellNumber.BackColor = System.Drawing.SystemColors.Control;
             this.downButtonCellNumber.ForeColor = System.Drawing.Color.Black;
             this.downButtonCellNumber.Location = new System.Drawing.Point(8, 205);
             this.downButtonCellNumber.Name = "downButtonCellNumber";
@@ -625,6 +637,7 @@ namespace SelnoMex
             // downbuttonVoltageCutoff
             // 
             this.downbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonVoltageCutoff.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonVoltageCutoff.ForeColor = System.Drawing.Color.Black;
             this.downbuttonVoltageCutoff.Location = new System.Drawing.Point(8, 205);
             this.downbuttonVoltageCutoff.Name = "downbuttonVoltageCutoff";
@@ -794,6 +807,7 @@ namespace SelnoMex
             // downbuttonTimingAdvance
             // 
             this.downbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonTimingAdvance.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTimingAdvance.ForeColor = System.Drawing.Color.Black;
             this.downbuttonTimingAdvance.Location = new System.Drawing.Point(50, 205);
             this.downbuttonTimingAdvance.Name = "downbuttonTimingAdvance";
@@ -806,7 +820,8 @@ namespace SelnoMex
             // 
             // upbuttonTimingAdvance
             // 
-            this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTimingAdvance.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTimingAdvance.ForeColor = System.Drawing.Color.Black;
             this.upbuttonTimingAdvance.Location = new System.Drawing.Point(50, 12);
             this.upbuttonTimingAdvance.Name = "upbuttonTimingAdvance";
@@ -950,7 +965,8 @@ namespace SelnoMex
             // 
             // upbuttonTimingProfile
             // 
-            this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonTimingProfile.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTimingProfile.ForeColor = System.Drawing.Color.Black;
             this.upbuttonTimingProfile.Location = new System.Drawing.Point(3, 12);
             this.upbuttonTimingProfile.Name = "upbuttonTimingProfile";
@@ -993,6 +1009,7 @@ namespace SelnoMex
             // downbuttonTimingProfile
             // 
             this.downbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.downbuttonTimingProfile.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTimingProfile.ForeColor = System.Drawing.Color.Black;
             this.downbuttonTimingProfile.Location = new System.Drawing.Point(3, 205);
             this.downbuttonTimingProfile.Name = "downbuttonTimingProfile";

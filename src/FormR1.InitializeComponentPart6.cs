@@ -45,7 +45,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemThrottleMinimumDefault
             // 
-            this.toolStripMenuItemThrottleMinimumDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemThrottleMinimumDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemThrottleMinimumDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemThrottleMinimumDefault.Name = "toolStripMenuItemThrottleMinimumDefault";
             this.toolStripMenuItemThrottleMinimumDefault.Size = new System.Drawing.Size(124, 22);
@@ -54,7 +54,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemThrottleMinimumMin
             // 
-            this.toolStripMenuItemThrottleMinimumMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemThrottleMinimumMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemThrottleMinimumMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemThrottleMinimumMin.Name = "toolStripMenuItemThrottleMinimumMin";
             this.toolStripMenuItemThrottleMinimumMin.Size = new System.Drawing.Size(124, 22);
@@ -63,7 +63,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemThrottleMinimumMax
             // 
-            this.toolStripMenuItemThrottleMinimumMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemThrottleMinimumMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemThrottleMinimumMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemThrottleMinimumMax.Name = "toolStripMenuItemThrottleMinimumMax";
             this.toolStripMenuItemThrottleMinimumMax.Size = new System.Drawing.Size(124, 22);
@@ -100,7 +100,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemBrakeMinimumDefault
             // 
-            this.toolStripMenuItemBrakeMinimumDefault.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBrakeMinimumDefault.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBrakeMinimumDefault.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBrakeMinimumDefault.Name = "toolStripMenuItemBrakeMinimumDefault";
             this.toolStripMenuItemBrakeMinimumDefault.Size = new System.Drawing.Size(124, 22);
@@ -109,7 +109,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemBrakeMinimumMin
             // 
-            this.toolStripMenuItemBrakeMinimumMin.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBrakeMinimumMin.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBrakeMinimumMin.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBrakeMinimumMin.Name = "toolStripMenuItemBrakeMinimumMin";
             this.toolStripMenuItemBrakeMinimumMin.Size = new System.Drawing.Size(124, 22);
@@ -118,7 +118,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItemBrakeMinimumMax
             // 
-            this.toolStripMenuItemBrakeMinimumMax.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItemBrakeMinimumMax.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItemBrakeMinimumMax.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItemBrakeMinimumMax.Name = "toolStripMenuItemBrakeMinimumMax";
             this.toolStripMenuItemBrakeMinimumMax.Size = new System.Drawing.Size(124, 22);
@@ -145,7 +145,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem14
             // 
-            this.toolStripMenuItem14.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem14.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem14.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem14.Name = "toolStripMenuItem14";
             this.toolStripMenuItem14.Size = new System.Drawing.Size(124, 22);
@@ -154,7 +154,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem15
             // 
-            this.toolStripMenuItem15.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem15.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem15.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem15.Name = "toolStripMenuItem15";
             this.toolStripMenuItem15.Size = new System.Drawing.Size(124, 22);
@@ -163,7 +163,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem16
             // 
-            this.toolStripMenuItem16.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem16.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem16.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem16.Name = "toolStripMenuItem16";
             this.toolStripMenuItem16.Size = new System.Drawing.Size(124, 22);
@@ -179,7 +179,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem17
             // 
-            this.toolStripMenuItem17.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem17.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem17.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem17.Name = "toolStripMenuItem17";
             this.toolStripMenuItem17.Size = new System.Drawing.Size(124, 22);
@@ -188,7 +188,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem18
             // 
-            this.toolStripMenuItem18.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem18.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem18.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem18.Name = "toolStripMenuItem18";
             this.toolStripMenuItem18.Size = new System.Drawing.Size(124, 22);
@@ -197,7 +197,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem19
             // 
-            this.toolStripMenuItem19.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem19.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem19.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem19.Name = "toolStripMenuItem19";
             this.toolStripMenuItem19.Size = new System.Drawing.Size(124, 22);
@@ -206,7 +206,7 @@ namespace SelnoMex
             // 
             // toolStripMenuItem20
             // 
-            this.toolStripMenuItem20.BackColor = System.Drawing.Color.Transparent;
+            this.toolStripMenuItem20.BackColor = System.Drawing.SystemColors.Desktop;
             this.toolStripMenuItem20.ForeColor = System.Drawing.SystemColors.Window;
             this.toolStripMenuItem20.Name = "toolStripMenuItem20";
             this.toolStripMenuItem20.Size = new System.Drawing.Size(124, 22);

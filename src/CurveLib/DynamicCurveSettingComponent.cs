@@ -253,6 +253,7 @@ namespace SelnoMex.CurveLib
 			buttonSave.Name = "buttonSave";
             buttonSave.Size = new System.Drawing.Size(48, 32);
             buttonSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            buttonSave.BackColor = System.Drawing.SystemColors.Control;
             buttonSave.ForeColor = System.Drawing.Color.Black;
 			buttonSave.Text = "Save";
 			buttonSave.UseVisualStyleBackColor = true;
@@ -265,6 +266,7 @@ namespace SelnoMex.CurveLib
 			buttonLoad.Name = "buttonLoad";
             buttonLoad.Size = new System.Drawing.Size(48, 32);
             buttonLoad.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            buttonLoad.BackColor = System.Drawing.SystemColors.Control;
             buttonLoad.ForeColor = System.Drawing.Color.Black;
 			buttonLoad.Text = "Load";
 			buttonLoad.UseVisualStyleBackColor = true;
@@ -312,6 +314,7 @@ namespace SelnoMex.CurveLib
             buttonDrag.Name = "buttonDrag";
             buttonDrag.Size = new System.Drawing.Size(55, 32);
             buttonDrag.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            buttonDrag.BackColor = System.Drawing.SystemColors.Control;
             buttonDrag.ForeColor = System.Drawing.Color.Black;
             buttonDrag.Text = "Custom";
             buttonDrag.UseVisualStyleBackColor = true;

@@ -502,6 +502,7 @@ namespace SelnoMex.CurveLib
 			this.buttonClear.Name = "buttonClear";
 			this.buttonClear.Size = new System.Drawing.Size(50, 30);	
 			this.buttonClear.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonClear.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonClear.ForeColor = System.Drawing.Color.Black;
 			this.buttonClear.Text = "Clear";
 			this.buttonClear.UseVisualStyleBackColor = true;
@@ -513,6 +514,7 @@ namespace SelnoMex.CurveLib
 			this.buttonSave.Name = "buttonSave";
 			this.buttonSave.Size = new System.Drawing.Size(50, 30);
 			this.buttonSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonSave.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonSave.ForeColor = System.Drawing.Color.Black;
 			this.buttonSave.Text = "Export";
 			this.buttonSave.UseVisualStyleBackColor = true;
@@ -524,6 +526,7 @@ namespace SelnoMex.CurveLib
 			this.buttonLoad.Name = "buttonLoad";
 			this.buttonLoad.Size = new System.Drawing.Size(50, 30);			
 			this.buttonLoad.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonLoad.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonLoad.ForeColor = System.Drawing.Color.Black;
 			this.buttonLoad.Text = "Import";
 			this.buttonLoad.UseVisualStyleBackColor = true;
@@ -535,6 +538,7 @@ namespace SelnoMex.CurveLib
 			this.buttonDone.Name = "buttonDone";
 			this.buttonDone.Size = new System.Drawing.Size(50, 30);			
 			this.buttonDone.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonDone.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonDone.ForeColor = System.Drawing.Color.Black;
 			this.buttonDone.Text = "Done";
 			this.buttonDone.UseVisualStyleBackColor = true;
@@ -558,6 +562,7 @@ namespace SelnoMex.CurveLib
 			this.buttonAddPoint.Name = "buttonAddPoint";
 			this.buttonAddPoint.Size = new System.Drawing.Size(30, 30);			
 			this.buttonAddPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonAddPoint.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonAddPoint.ForeColor = System.Drawing.Color.Black;
 			this.buttonAddPoint.Text = "+";
 			this.buttonAddPoint.UseVisualStyleBackColor = true;
@@ -569,6 +574,7 @@ namespace SelnoMex.CurveLib
 			this.buttonDeletePoint.Name = "buttonDeletePoint";
 			this.buttonDeletePoint.Size = new System.Drawing.Size(30, 30);			
 			this.buttonDeletePoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonDeletePoint.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonDeletePoint.ForeColor = System.Drawing.Color.Black;
 			this.buttonDeletePoint.Text = "-";
 			this.buttonDeletePoint.UseVisualStyleBackColor = true;
@@ -591,6 +597,7 @@ namespace SelnoMex.CurveLib
 			this.buttonSelectedToLeft.Name = "buttonSelectedToLeft";
 			this.buttonSelectedToLeft.Size = new System.Drawing.Size(30, 30);			
 			this.buttonSelectedToLeft.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonSelectedToLeft.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonSelectedToLeft.ForeColor = System.Drawing.Color.Black;
 			this.buttonSelectedToLeft.Text = "<<";
 			this.buttonSelectedToLeft.UseVisualStyleBackColor = true;
@@ -602,6 +609,7 @@ namespace SelnoMex.CurveLib
 			this.buttonSelectedToRight.Name = "buttonRight";
 			this.buttonSelectedToRight.Size = new System.Drawing.Size(30, 30);			
 			this.buttonSelectedToRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonSelectedToRight.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonSelectedToRight.ForeColor = System.Drawing.Color.Black;
 			this.buttonSelectedToRight.Text = ">>";
 			this.buttonSelectedToRight.UseVisualStyleBackColor = true;
@@ -624,6 +632,7 @@ namespace SelnoMex.CurveLib
 			this.buttonUp.Name = "buttonUp";
 			this.buttonUp.Size = new System.Drawing.Size(30, 30);			
 			this.buttonUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonUp.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonUp.ForeColor = System.Drawing.Color.Black;
 			this.buttonUp.Text = "^";
 			this.buttonUp.UseVisualStyleBackColor = true;
@@ -635,6 +644,7 @@ namespace SelnoMex.CurveLib
 			this.buttonDown.Name = "buttonDown";
 			this.buttonDown.Size = new System.Drawing.Size(30, 30);			
 			this.buttonDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonDown.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonDown.ForeColor = System.Drawing.Color.Black;
 			this.buttonDown.Text = "v";
 			this.buttonDown.UseVisualStyleBackColor = true;
@@ -646,6 +656,7 @@ namespace SelnoMex.CurveLib
 			this.buttonLeft.Name = "buttonLeft";
 			this.buttonLeft.Size = new System.Drawing.Size(30, 30);			
 			this.buttonLeft.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonLeft.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonLeft.ForeColor = System.Drawing.Color.Black;
 			this.buttonLeft.Text = "<";
 			this.buttonLeft.UseVisualStyleBackColor = true;
@@ -657,6 +668,7 @@ namespace SelnoMex.CurveLib
 			this.buttonRight.Name = "buttonRight";
 			this.buttonRight.Size = new System.Drawing.Size(30, 30);			
 			this.buttonRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.buttonRight.BackColor = System.Drawing.SystemColors.Control;
 			this.buttonRight.ForeColor = System.Drawing.Color.Black;
 			this.buttonRight.Text = ">";
 			this.buttonRight.UseVisualStyleBackColor = true;
