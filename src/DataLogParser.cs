@@ -85,6 +85,7 @@ namespace SelnoMex
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Button saveButton;
 		public static bool _debugMode = true;
+		private volatile bool _downloading = false;
 		private System.ComponentModel.Container components = null;
 
 		public DataLogParser(CommDevice cd)
@@ -361,6 +362,9 @@ namespace SelnoMex
 
 		private void downloadButton_Click(object sender, System.EventArgs e)
 		{
+			if(_downloading)
+				return;
+			_downloading = true;
 			if(_debugMode)
 			{
 				Console.WriteLine("DEBUG - Reading Logged Data");
@@ -402,6 +406,12 @@ namespace SelnoMex
 					Console.WriteLine("DEBUG - Error Clearing Logged Data:\n" + ee.ToString());
 					Console.Out.Flush();
 				}
+				MessageBox.Show(this, "Error while erasing logged data:\n\n" + ee.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				_currentTaskString = "Error Erasing Logged Data";
+				_maxSteps =	100;
+				_currentStep = 0;
+				this.Invoke(new MethodInvoker(this.UpdateGUI));
+				return;
 			}
 
 			_currentTaskString = "Ready...";
@@ -449,15 +459,30 @@ namespace SelnoMex
 			}
 			catch(Exception ee)
 			{
-				// On any failure the data is dropped and nothing is shown to the user. The status
-				// text also stays at its last value.
+				// On any failure the data is dropped, and while the window is open the status text
+				// shows the error and the user is told.
 				_loggedData = null;
 				if(_debugMode)
 				{
 					Console.WriteLine("DEBUG - Error Downloading Logged Data:\n" + ee.ToString());
 					Console.Out.Flush();
 				}
+				_currentTaskString = "Error Downloading Logged Data";
+				_maxSteps = 100;
+				_currentStep = 0;
+				if (!IsDisposed)
+					this.Invoke(new MethodInvoker(this.ShowDownloadError));
 			}
+			finally
+			{
+				_downloading = false;
+			}
+		}
+
+		private void ShowDownloadError()
+		{
+			UpdateGUI();
+			MessageBox.Show(this, "Unable to download logged data", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		private void ParseDownloadedData()
 		{
@@ -577,9 +602,15 @@ namespace SelnoMex
 				try
 				{
 					StreamWriter writer = new StreamWriter(fileName, false, Encoding.ASCII);
-					Data.Session.StoreMultiSessionFile(writer, sessions, userValues, _esc, _numPoles, _gearRatio, _kv);
-					writer.Flush();
-					writer.Close();
+					try
+					{
+						Data.Session.StoreMultiSessionFile(writer, sessions, userValues, _esc, _numPoles, _gearRatio, _kv);
+						writer.Flush();
+					}
+					finally
+					{
+						writer.Close();
+					}
 				}
 				catch(Exception exep)
 				{
