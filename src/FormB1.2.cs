@@ -545,8 +545,8 @@ namespace SelnoMex
 		{
 			int counter = 0;
 			// checkConnection is cleared while the packets go out and set back to true afterwards.
-			// Only FormatException is caught, so any other exception leaves the method with
-			// checkConnection still false.
+			// Only FormatException is caught; any other exception still leaves the method, after
+			// checkConnection has been set back to true.
 			this.checkConnection = false;
 			try
 			{
@@ -580,7 +580,10 @@ namespace SelnoMex
 			{
 				System.Diagnostics.Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 			}
-			this.checkConnection = true;
+			finally
+			{
+				this.checkConnection = true;
+			}
 		}
 
 		/*************************************************************/
@@ -950,12 +953,12 @@ namespace SelnoMex
 								this.numericUpDownPerCellVoltage.Value = (decimal)add;
 							}
 						}
-						// An out-of-range cell count is replaced by VPC_COUNTER_DEFAULT cast to
+						// An out-of-range cell count is replaced by CELL_COUNT_DEFAULT cast to
 						// byte, in both the trackbar array and lblCN.
 						if (tmpByteArray[this.cell_count] < CELLMIN || tmpByteArray[this.cell_count] > CELLMAX)
 						{
-							formattedForTrackbarCurrentUserValues[this.cell_count] = (byte)this.VPC_COUNTER_DEFAULT;
-							this.lblCN = (byte)this.VPC_COUNTER_DEFAULT;
+							formattedForTrackbarCurrentUserValues[this.cell_count] = (byte)this.CELL_COUNT_DEFAULT;
+							this.lblCN = (byte)this.CELL_COUNT_DEFAULT;
 						}
 						else
 						{
@@ -1098,6 +1101,7 @@ namespace SelnoMex
 				// user is told to reconnect and retry, checkConnection is restored and false is
 				// returned.
 				b = false;
+				this.Visible = true;
 				int iParam = 4;
 				string result2 = MyMessageBox.ShowBox(iParam, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", 255, 0, 0);
 				this.checkConnection = true;
@@ -1122,14 +1126,15 @@ namespace SelnoMex
 			{
 				// Open a connection to HotWire Database to grab firmware released versions
 				myConn = new System.Data.OleDb.OleDbConnection(connectionString);
-				// A failed open only shows a message box and execution continues; Fill below opens
-				// the connection itself if it is still closed.
+				// A failed open shows a message box and the method returns without filling the
+				// list.
 				myConn.Open();
           
 			}
 			catch(System.Data.OleDb.OleDbException ex)
 			{
 				System.Windows.Forms.MessageBox.Show("Error in connection ..." + ex.Message);
+				return;
 			}
 			
 			// OleDb parameters are positional, so the single ? is filled by the one parameter

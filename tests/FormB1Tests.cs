@@ -56,7 +56,7 @@ namespace SelnoMex.Tests
 			Assert.AreEqual("67", Led(form, "labelNeutralWidthLED"));
 			Assert.AreEqual("20", Led(form, "labelBrakeStrengthLED"), "51 / 2.55");
 			Assert.AreEqual("Off", Led(form, "labelCurrentLimitLED"), "40 and above");
-			Assert.AreEqual("3S", Led(form, "labelCellCountLED"), "230 is out of range");
+			Assert.AreEqual("2S", Led(form, "labelCellCountLED"), "230 is out of range");
 		}
 
 		[Test]
@@ -76,7 +76,7 @@ namespace SelnoMex.Tests
 
 			using (AnswerNotices())
 				Click(form, "Apply");
-			CollectionAssert.AreEqual(new byte[] { 85, 2, 51, 51, 1, 44, 230, 155, 37, 5, 3, 0, 6, 148, 8, 248, 11, 93, 68, 7, 1, 172, 3, 6 }, Image);
+			CollectionAssert.AreEqual(new byte[] { 85, 2, 51, 51, 1, 44, 230, 155, 37, 5, 3, 0, 6, 148, 8, 248, 11, 93, 68, 7, 1, 172, 2, 6 }, Image);
 
 			Press(form, "downbutton1");
 			Click(form, "Get Current Values");
