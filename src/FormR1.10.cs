@@ -76,9 +76,10 @@ namespace SelnoMex
 			string cmdExpression;
 			string cmdConnectionString = this.GetDBConnectionString();
 
+			OleDbConnection cnConnection = null;
 			try
 			{
-				OleDbConnection cnConnection = new OleDbConnection(cmdConnectionString);
+				cnConnection = new OleDbConnection(cmdConnectionString);
 
 				cmdExpression= "SELECT app_major_version, minor_version FROM Application";
 				cmdExpression += " order by minor_version asc";
@@ -117,6 +118,13 @@ namespace SelnoMex
 				// in column 0, propagates to the caller.
 				return appversion = 0;
 			}
+			finally
+			{
+				if (cnConnection != null)
+				{
+					cnConnection.Close();
+				}
+			}
 
 			return appversion;
 		}
@@ -135,9 +143,10 @@ namespace SelnoMex
 			string cmdExpression;
 			string cmdConnectionString = this.GetDBConnectionString();
 
+			OleDbConnection cnConnection = null;
 			try
 			{
-				OleDbConnection cnConnection = new OleDbConnection(cmdConnectionString);
+				cnConnection = new OleDbConnection(cmdConnectionString);
 
 				cmdExpression = "SELECT primary_key, firmware_version, release_version, default_key FROM Firmware where esc_type = ?";
 				cmdExpression += " order by firmware_version asc";
@@ -187,6 +196,13 @@ namespace SelnoMex
 				// On a database error the count is reported as 0, but any rows already copied
 				// remain in the shared arrays.
 				return recordcount = 0;
+			}
+			finally
+			{
+				if (cnConnection != null)
+				{
+					cnConnection.Close();
+				}
 			}
 			return recordcount;
 		}
@@ -242,6 +258,7 @@ namespace SelnoMex
 			byte[] tempvalue = new byte[100];
 
 			OleDbConnection cnConnection = new OleDbConnection(cmdConnectionString);
+			OleDbDataReader dataReader = null;
 			
 			cmdExpression= "SELECT * FROM Defaults where default_key = " + def_key;
 		
@@ -255,7 +272,7 @@ namespace SelnoMex
 				cmdFrom.CommandText = cmdExpression;
 				cmdFrom.Connection = cnConnection;
 
-				OleDbDataReader dataReader = cmdFrom.ExecuteReader(CommandBehavior.SingleResult);
+				dataReader = cmdFrom.ExecuteReader(CommandBehavior.SingleResult);
 				while (dataReader.Read()) 
 				{  
 					// Copies columns 2 through lastvalue: 49 gives 48 bytes, 57 gives 56 and 65
@@ -337,6 +354,17 @@ namespace SelnoMex
 				// copy, after its first byte is set to 0.
 				defaultvalues[0] = 0;
 				return defaultvalues;
+			}
+			finally
+			{
+				if (dataReader != null)
+				{
+					dataReader.Close();
+				}
+				if (cnConnection != null)
+				{
+					cnConnection.Close();
+				}
 			}
 			// A key of 0 discards whatever was read and returns defaultvalues instead. With any
 			// other key and no matching row, every byte stays 0.
