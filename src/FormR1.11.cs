@@ -515,17 +515,17 @@ namespace SelnoMex
                     }
 
                     // This guard runs for every device branch. If outByte is above VC_MAXIMUM and
-                    // is not 254, v_cutoff is set to VC_MAXIMUM. A byte cannot be negative, so the
-                    // second test only catches 0, which v_cutoff then gets as 1.
+                    // is not 254, custom_v_cutoff is set to VC_MAXIMUM. A byte cannot be negative, so the
+                    // second test only catches 0, which custom_v_cutoff then gets as 1.
                     if ((outByte > VC_MAXIMUM) && outByte != 254)
                     {
                         outByte = (byte)VC_MAXIMUM;
-                        tempbytearray[v_cutoff] = outByte;
+                        tempbytearray[custom_v_cutoff] = outByte;
                     }
                     if (outByte < 1)
                     {
                         outByte = (byte)1;
-                        tempbytearray[v_cutoff] = outByte;
+                        tempbytearray[custom_v_cutoff] = outByte;
                     }
                 }
 
