@@ -618,7 +618,7 @@ namespace SelnoMex
 				{
 					// The raw byte is copied without any range check.
 					formattedForTrackbarCurrentUserValues[(int)unknown_11] = (int)valuesFromESC_FR1[(int)unknown_11];
-					this.labelDashMotorType.Text = "Normal";
+					this.labelDashMotorDirection.Text = "Motor Direction: Normal";
 				}
 			}
 			catch
