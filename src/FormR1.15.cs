@@ -173,6 +173,7 @@ namespace SelnoMex
                         suppressLipoCheckboxEvent = true;
                         this.checkBox1SLipo.Checked = true;
                     }
+                    suppressLipoCheckboxEvent = false;
                 }
 			}
 			catch
@@ -486,10 +487,11 @@ namespace SelnoMex
 						this.labelDashTurboRamp.Text = this.numericUpDownTurboRamp.Value.ToString();
 						this.lblTR2 = MIN_TURBO_RAMP;
 					}
-					// Here lblTR comes from the slot 2 value already divided by 3, divided by 3
-					// again unless firmware is 295: byte 90 gives 30, then 10.
+					// Here lblTR comes from the slot 1 byte, divided by 3 unless firmware is
+					// 295.
 					if (strdeviceType == "M4TM" || strdeviceType == "M3TM" || strdeviceType == "M2TM" || strdeviceType == "QSTM")
 					{
+						calcTest2 = (decimal)tempVals[turbo_boost_ramp_custom_1];
 						int deviceVersion = System.Convert.ToInt16(strdeviceVersion);
 						if(deviceVersion == 295)
 						{ }
