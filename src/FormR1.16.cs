@@ -99,7 +99,7 @@ namespace SelnoMex
 					// set default/off
 					activeBrakeSliderValGeneratedInFormatValuesTakenFromESC = 0;
 					formattedForTrackbarCurrentUserValues[active_brake] = 0;
-					formattedForTrackbarCurrentUserValues[stock_brake_pulse] = 25;
+					formattedForTrackbarCurrentUserValues[stock_brake_pulse] = 0;
 				}
 			}
 			catch
