@@ -673,6 +673,7 @@ namespace SelnoMex
 			catch(CommException)
 			{
 				UpdateResult = false;
+				this.Visible = true;
 				string msgBoxAnswer = SelnoMex.Dialogs.DebugMessageBox.ShowBox("\n\n\nSoftware Update may have failed! \n\n1. Disconnect and reconnect ESC. \n2. Restart HotWire program. \n3. Try updating again.","Update Failed!", 255,000,000);
 				checkConnection=true;
 
@@ -746,6 +747,13 @@ namespace SelnoMex
 				MessageBox.Show("Error in connection ..." + E.Message);
 
 				buttonDoUpdate.Enabled = false;
+			}
+			finally
+			{
+				if (myConn != null)
+				{
+					myConn.Close();
+				}
 			}
 
 		}
