@@ -1060,7 +1060,7 @@ namespace SelnoMex
 					// Max, and LAUNCH_BOOST_MIN + 1, not LAUNCH_BOOST_MIN, reads Off. The torque
 					// summary label is reused for the launch boost text.
 					HideMaxPowerIncrementControls();
-					HideLaunchBoost280Controls();
+					ShowLaunchBoost280Controls();
 					if (!buttonwasused)
 						trackBarLaunch277.Value = formattedForTrackbarCurrentUserValues[FormR1.max_power_increment_lo_byte]; 
 					int lbInt = trackBarLaunch277.Value;
