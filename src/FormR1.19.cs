@@ -178,7 +178,7 @@ namespace SelnoMex
 
 		private void ShowOneSCheckbox()
 		{
-				checkBox1SLipo.Visible = false;
+				checkBox1SLipo.Visible = true;
 		}
 
 		/// <summary>
