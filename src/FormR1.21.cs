@@ -194,6 +194,7 @@ namespace SelnoMex
             catch
             {
                 string messageBoxVB = CustomMessageBox.MyMessageBox.ShowBox("Setup Values Corrupted", 192, 192, 192);
+                deviceChecker = null;
                 PopulateControlsWithESCvalues();
             }
         }
@@ -201,12 +202,17 @@ namespace SelnoMex
         /// <summary>
         /// Brings an older profile's byte array up to the device version by copying defaultvalues
         /// into the slots later versions added, choosing the slots by how old the profile is. It
-        /// expects defaultvalues to already hold this firmware's defaults. A profile byte equal to
+        /// expects defaultvalues to already hold this firmware's defaults. A profile version equal to
         /// or above the device version throws instead.
         /// </summary>
         private void UpdateCustomSetupToCurrentVersion()
         {
-            if (userUnformattedCurrentValues[version_location] < System.Convert.ToInt16(strdeviceVersion))
+            int profileVersion = userUnformattedCurrentValues[version_location];
+            if (profileVersion < minVersionForThisHotWire)
+            {
+                profileVersion += 256;
+            }
+            if (profileVersion < System.Convert.ToInt16(strdeviceVersion))
             {
                 // These three settings are reset for every older profile.
                 userUnformattedCurrentValues[bec_voltage] = defaultvalues[bec_voltage];
@@ -216,7 +222,7 @@ namespace SelnoMex
                 // Profiles at 238 or below also take the log sampling defaults. For example, a
                 // profile byte 230 on a device at 253 gets this block, the 250-or-below block and
                 // the three base settings, but not the 253-or-below blocks.
-                if (userUnformattedCurrentValues[version_location] <= 238)
+                if (profileVersion <= 238)
                 {
                     userUnformattedCurrentValues[log_samp_freq] = defaultvalues[log_samp_freq];
                     userUnformattedCurrentValues[log_samp_enable_hi] = defaultvalues[log_samp_enable_hi];
@@ -240,7 +246,7 @@ namespace SelnoMex
 
                 // Devices at 253 or above reset the start, brake and throttle frequency settings
                 // for profiles at 250 or below.
-                if (System.Convert.ToInt16(strdeviceVersion) >= 253 && (userUnformattedCurrentValues[version_location] <= 250))
+                if (System.Convert.ToInt16(strdeviceVersion) >= 253 && (profileVersion <= 250))
                 {
                     userUnformattedCurrentValues[start_frequency] = defaultvalues[start_frequency];
                     userUnformattedCurrentValues[brake_frequency] = defaultvalues[brake_frequency];
@@ -249,7 +255,7 @@ namespace SelnoMex
 
                 // Devices at 254 or above reset the reverse delay, cell count, per-cell voltage
                 // and reserve settings for profiles at 253 or below.
-                if ((System.Convert.ToInt16(strdeviceVersion) >= 254) && (userUnformattedCurrentValues[version_location] <= 253))
+                if ((System.Convert.ToInt16(strdeviceVersion) >= 254) && (profileVersion <= 253))
                 {
                     userUnformattedCurrentValues[reverse_delay] = defaultvalues[reverse_delay];
                     userUnformattedCurrentValues[cell_count] = defaultvalues[cell_count];
@@ -260,7 +266,7 @@ namespace SelnoMex
 
                 // Same version test as the block above, this time covering the power increment
                 // bytes, the brake reset setting and unknown_59 to unknown_63.
-                if ((System.Convert.ToInt16(strdeviceVersion) >= 254) && (userUnformattedCurrentValues[version_location] <= 253))
+                if ((System.Convert.ToInt16(strdeviceVersion) >= 254) && (profileVersion <= 253))
                 {
                     userUnformattedCurrentValues[max_power_increment_hi_byte] = defaultvalues[max_power_increment_hi_byte];
                     userUnformattedCurrentValues[max_power_increment_lo_byte] = defaultvalues[max_power_increment_lo_byte];
@@ -272,7 +278,7 @@ namespace SelnoMex
                     userUnformattedCurrentValues[unknown_63] = defaultvalues[unknown_63];
                 }
 
-                if ((System.Convert.ToInt16(strdeviceVersion) == 250) && (userUnformattedCurrentValues[version_location] >= 254))
+                if ((System.Convert.ToInt16(strdeviceVersion) == 250) && (profileVersion >= 254))
                 {
                     userUnformattedCurrentValues[shift_freq] = defaultvalues[shift_freq];
                     userUnformattedCurrentValues[v_cutoff] = defaultvalues[v_cutoff];
