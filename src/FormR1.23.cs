@@ -425,7 +425,7 @@ namespace SelnoMex
             int ret = LAUNCH_BOOST_DEFAULT;
 
             if (val <= 0) ret = 1;
-            else if (val <= 2) ret = 2;
+            else if (val <= 1) ret = 2;
             else if (val <= 2) ret = 3;
             else if (val <= 3) ret = 4;
             else if (val <= 4) ret = 5;
@@ -941,8 +941,8 @@ namespace SelnoMex
             int ret = MPIDEFAULT_RX8;
             // Reads a stored RX8 value from 1 to 57 back to a 0 to 100 position, inverting
             // lookupEscValueForMaxPowerIncrementRX8 where that method steps by one: 32 gives 90
-            // and 57 gives 100. Stored values of 2 or less give 1.
-            if (val <= 2) ret = 1;
+            // and 57 gives 100. Stored values of 1 or less give 1.
+            if (val <= 1) ret = 1;
             else if (val <= 2) ret = 4;
             else if (val <= 3) ret = 13;
             else if (val <= 4) ret = 21;
