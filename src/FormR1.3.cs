@@ -791,6 +791,7 @@ namespace SelnoMex {
             this.labelLEDLaunchPower.TabIndex = 128;
             this.labelLEDLaunchPower.Text = "LP";
             this.labelLEDLaunchPower.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelLEDLaunchPower.Visible = false;
             // 
             // trackBarLaunchPower
             // 
