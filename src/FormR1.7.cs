@@ -715,7 +715,7 @@ namespace SelnoMex
         private readonly int[] dbVals = new int[] { DBMIN, 8, 17, 25, 33, 42, 50, 58, 67, 75, 83, 92, DBMAX };
         private readonly int[] bsVals = new int[] { BSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, BSMAX };
         private readonly int[] rsVals = new int[] { RSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, RSMAX };
-        private readonly int[] clVals = new int[] { CLMIN, 2, 3, 4, 5, 5, 7, 8, 9, CLMAX };
+        private readonly int[] clVals = new int[] { CLMIN, 2, 3, 4, 5, 6, 7, 8, 9, CLMAX };
         private readonly int[] nwVals = new int[] { NWMIN, 8, 16, 24, 32, 40, 48, 54, 62, 70, 78, 86, 94, NWMAX };
         /// <summary>
         /// pcVals has no upper-bound constant. It rises from PCMIN in steps of 5 up to 60, across
