@@ -424,7 +424,7 @@ namespace SelnoMex
 
 					_controlPointsDrag.isMouseClicked = false;
 					_controlPointsDrag.MovePoint(selectpoint, newXvalue, moveselpoint.Y);
-					_controlPointsDrag.isMouseClicked = false;
+					_controlPointsDrag.isMouseClicked = true;
 				}
 			}
 
@@ -605,6 +605,7 @@ namespace SelnoMex
 					{
 						int xvalue = (int)_controlPointsDrag.XData[XDataIndex];
 						xpt = width * counter / BYTESCALE + xvalue;
+						XDataIndex++;
 					}
 
 					p2 = new Point(xpt, ypt);
