@@ -326,9 +326,10 @@ namespace SelnoMex
 		private int CheckDBForHotWireVersion()
 		{
 			int appversion = 0;
+			OleDbConnection cnConnection = null;
 			try
 			{
-				OleDbConnection cnConnection = new OleDbConnection(GetDBConnectionString());
+				cnConnection = new OleDbConnection(GetDBConnectionString());
 				cnConnection.Open();
 				OleDbCommand cmdFrom = new OleDbCommand();
 				cmdFrom.CommandType = CommandType.Text;
@@ -348,6 +349,13 @@ namespace SelnoMex
 				Console.WriteLine("{0} DB error.", e.Message);
 				appversion = 0;
 			}
+			finally
+			{
+				if (cnConnection != null)
+				{
+					cnConnection.Close();
+				}
+			}
 			return appversion;
 		}
 
@@ -358,9 +366,10 @@ namespace SelnoMex
 		private int GetQuantityOfNewerFirmwareVersions()
 		{
 			int recordcount = 0;
+			OleDbConnection cnConnection = null;
 			try
 			{
-				OleDbConnection cnConnection = new OleDbConnection(GetDBConnectionString());
+				cnConnection = new OleDbConnection(GetDBConnectionString());
 				cnConnection.Open();
 				OleDbCommand cmdFrom = new OleDbCommand();
 				cmdFrom.CommandType = CommandType.Text;
@@ -388,6 +397,13 @@ namespace SelnoMex
 			{
 				Console.WriteLine("{0} DB connection error.", e.Message);
 				return 0;
+			}
+			finally
+			{
+				if (cnConnection != null)
+				{
+					cnConnection.Close();
+				}
 			}
 			return recordcount;
 		}
