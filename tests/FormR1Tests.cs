@@ -215,11 +215,12 @@ namespace SelnoMex.Tests
 		/// <summary>
 		/// Each layout puts its settings at its own places: byte 2 is the cell count from version
 		/// 253 on and the voltage cutoff on a 214; RX8 Gen 2 types keep the throttle minimum in
-		/// thirds and top it at 20.
+		/// thirds and top it at 20; a 280 keeps launch boost in the power increment's low byte.
 		/// </summary>
 		[TestCase("R2TM276", 2, 3, "labelDashCellCount", "Cell Count: 3", "downButtonCellNumber", "Cell Count: 2", 2)]
 		[TestCase("8STM214", 2, 0x8B, "labelDashVoltageCutoff", "Voltage Cutoff: 3S", "toolStripMenuItemVC2S", "Voltage Cutoff: 2S", 0x5C)]
 		[TestCase("M4TM276", 7, 30, "labelDashThrottleMinimum", "Throttle Minimum: 10", "toolStripMenuItemThrottleMinimumMax", "Throttle Minimum: 20", 60)]
+		[TestCase("R2TM280", 57, 2, "labelLEDLaunch277", "3", "upbuttonLaunch277", "4", 3)]
 		public void SettingsAreConvertedFromAndToTheControllersBytesOfItsLayout(string identity, int at, int stored,
 			string label, string shown, string control, string shownAfter, int written)
 		{
@@ -234,6 +235,18 @@ namespace SelnoMex.Tests
 			Assert.AreEqual(shownAfter, Shown(form, label));
 			byte[] image = (byte[])typeof(FormR1).GetMethod("ConvertValuesToGiveToESC", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true });
 			Assert.AreEqual(written, image[at]);
+		}
+
+		[Test]
+		public void OneSLipoIsShownAndTickingItWarns()
+		{
+			FormR1 form = Open("B1TM276", CommDeviceTests.NewFolder());
+			CheckBox oneS = Find<CheckBox>(form, "checkBox1SLipo");
+			Find<TabControl>(form, "tabControlPublicFeatures").SelectedTab = Find<TabPage>(form, "tabPageSetup");
+			Assert.IsTrue(oneS.Visible);
+			Func<string> warned = Answer("OK");
+			oneS.Checked = true;
+			StringAssert.Contains("Voltage Cutoff has not been set", warned());
 		}
 
 		[Test]
