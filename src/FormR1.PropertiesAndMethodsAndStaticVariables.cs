@@ -36,7 +36,7 @@ namespace SelnoMex
 		private static int CLMIN = 1;
 		private static int THMIN = 1;
 		private static int BSTMIN = 0;
-		private int TBMIN = 0; // not static: FormR1.15.cs reads it as this.TBMIN
+		private int TBMIN = 0; // not static: FormR1.ConvertValuesTakenFromESC.TimingAndVoltage.cs reads it as this.TBMIN
 		private static int TDMIN = 0;
 		private static int TMMIN = 0;
 		private static int TPROMIN = 1;

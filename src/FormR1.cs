@@ -721,7 +721,7 @@ namespace SelnoMex
         /// Any value copied from a byte fits, but a value written back to a byte must be
         /// range-checked or truncated.
         /// </summary>
-        // The static ones among them are read as FormR1.<name> (FormR1.18.cs); the constructor still assigns them.
+        // The static ones among them are read as FormR1.<name> (FormR1.UpdateTrackbarsToShowNewValues.cs); the constructor still assigns them.
         private int flash_init_val;
         private static int shift_advance;
         private static int v_cutoff;
@@ -1081,7 +1081,7 @@ namespace SelnoMex
         private int lblTH_M;
         private int lblBR_M;
         private int lblSBR;
-        private float lblBEC; // float: FormR1.18.cs assigns it (float) casts; whole values only
+        private float lblBEC; // float: FormR1.UpdateTrackbarsToShowNewValues.cs assigns it (float) casts; whole values only
         private int lblAB;
         private int lblBF;
         private int lblTF;

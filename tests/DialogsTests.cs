@@ -15,7 +15,8 @@ namespace SelnoMex.Tests
 		[Test]
 		public void LEDValueChooserMapsEveryListEntryIntoTheStepTable()
 		{
-			// FormR1.6.cs's tables with FormR1's bounds, FormR1.3.cs/FormR1.4.cs's lists.
+			// FormR1.Constructor.cs's tables with FormR1's bounds, and the lists of
+			// FormR1.InitializeComponentPart2.cs and FormR1.InitializeComponentPart3.cs.
 			string[] oneOrTwo = { "LED 7", "LED 6&7", "LED 6", "LED 5&6", "LED 5", "LED 4&5", "LED 4", "LED 3&4", "LED 3", "LED 2&3", "LED 2", "LED 1&2", "LED 1" };
 			string[] single = { "LED 7", "LED 6", "LED 5", "LED 4", "LED 3", "LED 2", "LED 1" };
 			// The timing menu lists its presets lowest first; turned over here like the LED lists.

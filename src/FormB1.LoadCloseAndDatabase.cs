@@ -40,7 +40,7 @@ namespace SelnoMex
 			abletoreadthrottleprofilememoryarea = 276;
 
 			// ESC memory locations: the settings image is 24 bytes, sent and read as three 8-byte
-			// blocks, in the order of the DEF_ bytes (FormB1.3.cs).
+			// blocks, in the order of the DEF_ bytes (FormB1.LimitsAndInputHandlers.cs).
 			flash_init_val = 0;
 			brake_type = 1;
 			brake_throttle_shift = 2;

@@ -131,9 +131,10 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Shows the settings the controller's software holds, following the version tests of the
-		/// conversions (FormB1.2.cs): voltage cutoff from 45, reverse type on B1R0 and BX1T,
-		/// throttle minimum from 42 on BX1T and B1R2, brake minimum above 210 on those two, active
-		/// drag from 42, cell count and per cell voltage from 45 on BX1T.
+		/// conversions (FormB1.SettingsConversionAndFirmwareUpdate.cs): voltage cutoff from 45,
+		/// reverse type on B1R0 and BX1T, throttle minimum from 42 on BX1T and B1R2, brake minimum
+		/// above 210 on those two, active drag from 42, cell count and per cell voltage from 45 on
+		/// BX1T.
 		/// </summary>
 		private void HideOrShowControlsForCurrentVersion(int version)
 		{
