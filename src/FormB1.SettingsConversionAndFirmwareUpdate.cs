@@ -554,7 +554,7 @@ namespace SelnoMex
 				/********               CREATE BYTE ARRAYS                *****/
 				/********                TO CREATE PACKETS                *****/
 				/*************************************************************/
-				byte[] fisrtByteArray  = new byte [8] { vals[0], vals[1], vals[2], vals[3], vals[4], vals[5], vals[6], vals[7]};
+				byte[] firstByteArray  = new byte [8] { vals[0], vals[1], vals[2], vals[3], vals[4], vals[5], vals[6], vals[7]};
 				// Only bytes 0-23 of the image are sent, as three 8-byte packets numbered 0, 1 and
 				// 2 by counter in that order; vals must hold at least 24 bytes.
 				byte[] secondByteArray = new byte [8] { vals[8], vals[9], vals[10], vals[11], vals[12], vals[13], vals[14], vals[15]};
@@ -563,7 +563,7 @@ namespace SelnoMex
 				/*************************************************************/
 				/********                SEND TO ESC                      ****/
 				/*************************************************************/
-				_commDev.SetProgramValues(counter, fisrtByteArray, 0);
+				_commDev.SetProgramValues(counter, firstByteArray, 0);
 				counter++;
 				_commDev.SetProgramValues(counter, secondByteArray, 0);
 				counter++;

@@ -85,13 +85,13 @@ namespace SelnoMex
 			 try
 			 {
 					     		//check for a few versions that are only for dragsort
-				int reee = Convert.ToInt16(strdeviceVersion);
+				int versionNumber = Convert.ToInt16(strdeviceVersion);
 				// Example: version 295 sets the two-pole suffix, but only branches that append
 				// suffix show it, so QSTM gets the title "RX4    Two Pole Motors Only" while RSX
 				// stays "RSX".
-				if (reee == 280 || reee == 293)
+				if (versionNumber == 280 || versionNumber == 293)
 					suffix = "    Drag Specific";
-				if (reee == 295)
+				if (versionNumber == 295)
 					suffix = "    Two Pole Motors Only";
 
 				//Select SkinCrafter skin by the ESCType 
