@@ -778,13 +778,11 @@ namespace SelnoMex
 						//Cancel out out of Spec Mode if its on
 						checkBoxSpecMode.Checked = false;
 
-						// firsttime is passed as false to UpdateTrackbarsToShowNewValues, and
-						// itslaterdude as false to ConvertValuesToGiveToESC.
-						bool firsttime = false;
-						UpdateTrackbarsToShowNewValues( firsttime );
+						// No step button was used, and the defaults are not merged with the user's
+						// values.
+						UpdateTrackbarsToShowNewValues( false );
 
-						bool itslaterdude = false;
-						deviceValues = ConvertValuesToGiveToESC( itslaterdude );
+						deviceValues = ConvertValuesToGiveToESC( false );
 
 						// The saving notice starts on a background thread just before
 						// SendFormattedSettingsToESC so it shows during the write; IsBackground
