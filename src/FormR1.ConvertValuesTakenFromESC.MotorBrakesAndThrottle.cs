@@ -98,7 +98,7 @@ namespace SelnoMex
 								break;
 						}
 					
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = valuesFromESC_FR1[(int)custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					// A custom byte outside VC_MINIMUM..VC_MAXIMUM is overwritten with VC_MINIMUM
 					// in the caller's array. The numeric box then keeps whatever Value it already
@@ -109,7 +109,7 @@ namespace SelnoMex
 					{
 						// Linear scale of 0.07 volts per step above VC_MINIMUM. For example, a
 						// byte 20 steps above VC_MINIMUM gives VC_VOLT_MIN + 1.4.
-						convertedtempVal = VC_VOLT_MIN + (valuesFromESC_FR1[(int)custom_v_cutoff] - VC_MINIMUM) * 0.07; 
+						convertedtempVal = VC_VOLT_MIN + (valuesFromESC_FR1[custom_v_cutoff] - VC_MINIMUM) * 0.07; 
 						// Setting NumericUpDown.Value outside the control's Minimum..Maximum
 						// throws, so results outside the volt range are replaced by VC_VOLT_MIN
 						// before the assignment.
@@ -120,7 +120,7 @@ namespace SelnoMex
 					}
 					// The slider position is written last, after the custom branch may have reset
 					// it to 1.
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 					
 					}
 				else if(strdeviceType == "MSTM")
@@ -177,10 +177,10 @@ namespace SelnoMex
 							break;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = valuesFromESC_FR1[(int)custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					if(valuesFromESC_FR1[custom_v_cutoff] < VC_MINIMUM_RX8 || valuesFromESC_FR1[custom_v_cutoff] > VC_MAXIMUM)
-						valuesFromESC_FR1[(int)custom_v_cutoff] = (byte)VC_MINIMUM_RX8;
+						valuesFromESC_FR1[custom_v_cutoff] = (byte)VC_MINIMUM_RX8;
 					else
 					{
 						// 0.115 volts per step above VC_MINIMUM_RX8. For example, 20 steps give
@@ -192,7 +192,7 @@ namespace SelnoMex
 							this.numericUpDown2.Value = (decimal)convertedpreciseVal;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 				}
 				else if(strdeviceType == "M2TM" || strdeviceType.Equals("M3TM") || strdeviceType.Equals("M4TM") || strdeviceType.Equals("QSTM"))
 				{
@@ -251,10 +251,10 @@ namespace SelnoMex
 							break;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					if(valuesFromESC_FR1[custom_v_cutoff] < VC_MINIMUM_RX8G2 || valuesFromESC_FR1[custom_v_cutoff] > VC_MAXIMUM)
-						valuesFromESC_FR1[(int)custom_v_cutoff] = (byte)VC_MINIMUM_RX8G2;
+						valuesFromESC_FR1[custom_v_cutoff] = (byte)VC_MINIMUM_RX8G2;
 					else
 					{
 						// 0.10 volts per step, starting from VC_VOLT_MIN_RX8G2 rather than
@@ -267,7 +267,7 @@ namespace SelnoMex
 							this.numericUpDown2.Value = (decimal)convertedpreciseVal;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 				}
 				else if(strdeviceType.Equals("8XTM") || strdeviceType.Equals("8YTM"))
 				{
@@ -314,10 +314,10 @@ namespace SelnoMex
 							break;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = valuesFromESC_FR1[(int)custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					if(valuesFromESC_FR1[custom_v_cutoff] < VC_MINIMUM_RX8G2 || valuesFromESC_FR1[custom_v_cutoff] > VC_MAXIMUM)
-						valuesFromESC_FR1[(int)custom_v_cutoff] = (byte)VC_MINIMUM_RX8G2;
+						valuesFromESC_FR1[custom_v_cutoff] = (byte)VC_MINIMUM_RX8G2;
 					else
 					{
 						// 0.10344 volts per step above VC_MINIMUM_RX8G2, starting from
@@ -329,7 +329,7 @@ namespace SelnoMex
 							this.numericUpDown1.Value = (decimal)convertedpreciseVal;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 				}
 
 				// This block and the next are separate ifs rather than else-ifs. The type strings
@@ -377,10 +377,10 @@ namespace SelnoMex
 							break;
 					}
 
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = (int)valuesFromESC_FR1[(int)custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					if(valuesFromESC_FR1[custom_v_cutoff] < VC_MINIMUM || valuesFromESC_FR1[custom_v_cutoff] > VC_MAXIMUM)
-						valuesFromESC_FR1[(int)custom_v_cutoff] = (byte)VC_MINIMUM;
+						valuesFromESC_FR1[custom_v_cutoff] = (byte)VC_MINIMUM;
 					else
 					{
 						// 0.061 volts per step above VC_MINIMUM. For example, 20 steps give
@@ -392,7 +392,7 @@ namespace SelnoMex
 							this.numericUpDown1.Value = (decimal)convertedtempVal;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 				}
 
 				if (strdeviceType == "RPTM" || strdeviceType == "SPTM") 
@@ -437,10 +437,10 @@ namespace SelnoMex
 							break;
 					}
 
-					formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = (int)valuesFromESC_FR1[(int)custom_v_cutoff];
+					formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 					
 					if(valuesFromESC_FR1[custom_v_cutoff] < VC_MINIMUM || valuesFromESC_FR1[custom_v_cutoff] > VC_MAXIMUM)
-						valuesFromESC_FR1[(int)custom_v_cutoff] = (byte)VC_MINIMUM;
+						valuesFromESC_FR1[custom_v_cutoff] = (byte)VC_MINIMUM;
 					else
 					{
 						convertedtempVal = VC_VOLT_MIN + (valuesFromESC_FR1[custom_v_cutoff] - VC_MINIMUM) * 0.061;
@@ -452,13 +452,13 @@ namespace SelnoMex
 							this.numericUpDown1.Value = (decimal)convertedtempVal;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)v_cutoff] = convertedVal;
+					formattedForTrackbarCurrentUserValues[v_cutoff] = convertedVal;
 				}
 
 				// Runs for every model on firmware 253 and below. It leaves the tracked custom
 				// value equal to the byte now in the array, which is VC_MINIMUM or its RX8 variant
 				// when the range check above replaced it.
-				formattedForTrackbarCurrentUserValues[(int)custom_v_cutoff] = (int)valuesFromESC_FR1[(int)custom_v_cutoff];
+				formattedForTrackbarCurrentUserValues[custom_v_cutoff] = valuesFromESC_FR1[custom_v_cutoff];
 				}
 			}
 			catch
@@ -491,9 +491,9 @@ namespace SelnoMex
 					convertedVal = 100;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)brake_throttle_shift] = convertedVal;
+				formattedForTrackbarCurrentUserValues[brake_throttle_shift] = convertedVal;
 				
-				this.labelDashBrakeStrength.Text = "Brake Strength: " + this.formattedForTrackbarCurrentUserValues[(int)brake_throttle_shift];
+				this.labelDashBrakeStrength.Text = "Brake Strength: " + this.formattedForTrackbarCurrentUserValues[brake_throttle_shift];
 			}
 			catch
 			{
@@ -519,38 +519,38 @@ namespace SelnoMex
 				// and (2,1)→6.
 				if (convertedVal == 1 && convertedvtype == 2)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 1;
+					formattedForTrackbarCurrentUserValues[brake_type] = 1;
 				}
 				else if (convertedVal == 2 && convertedvtype == 2)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 2;
+					formattedForTrackbarCurrentUserValues[brake_type] = 2;
 				}
 				else if (convertedVal == 3 && convertedvtype == 2)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 3;
+					formattedForTrackbarCurrentUserValues[brake_type] = 3;
 				}
 				else if (convertedVal == 1 && convertedvtype == 0)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 4;
+					formattedForTrackbarCurrentUserValues[brake_type] = 4;
 				}
 				else if (convertedVal == 3 && convertedvtype == 1)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 5;
+					formattedForTrackbarCurrentUserValues[brake_type] = 5;
 				}
 				else if (convertedVal == 2 && convertedvtype == 1)
 				{
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 6;
+					formattedForTrackbarCurrentUserValues[brake_type] = 6;
 				}	
 				else
 				{
 					// Any other pair, for example (1,1), falls back to code 3, the same as (3,2).
-					formattedForTrackbarCurrentUserValues[(int)brake_type] = 3;
+					formattedForTrackbarCurrentUserValues[brake_type] = 3;
 				}
 				
-				formattedForTrackbarCurrentUserValues[(int)motor_type] = convertedvtype;
+				formattedForTrackbarCurrentUserValues[motor_type] = convertedvtype;
 				// The label shows the combined code from brake_type, not the raw motor type byte
 				// stored on the line above.
-				this.labelDashMotorType.Text = "Motor Type: " + this.formattedForTrackbarCurrentUserValues[(int)brake_type];
+				this.labelDashMotorType.Text = "Motor Type: " + this.formattedForTrackbarCurrentUserValues[brake_type];
 			}
 			catch
 			{
@@ -577,8 +577,8 @@ namespace SelnoMex
 					convertedVal = 100;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)reverse_throttle_shift] = convertedVal;
-				this.labelDashReverseStrength.Text = "Reverse Speed: " + this.formattedForTrackbarCurrentUserValues[(int)reverse_throttle_shift];
+				formattedForTrackbarCurrentUserValues[reverse_throttle_shift] = convertedVal;
+				this.labelDashReverseStrength.Text = "Reverse Speed: " + this.formattedForTrackbarCurrentUserValues[reverse_throttle_shift];
 			}
 
 			catch
@@ -601,23 +601,23 @@ namespace SelnoMex
 				int numericVersion = System.Convert.ToInt16(this.strdeviceVersion);
 				if (numericVersion >= 197)
 				{
-					formattedForTrackbarCurrentUserValues[(int)direction] = (int)valuesFromESC_FR1[(int)direction];
+					formattedForTrackbarCurrentUserValues[direction] = valuesFromESC_FR1[direction];
 					// 0 means normal. Any other byte shows "Reverse" and is normalised to 1, so
 					// the tracked value is always 0 or 1 on this path.
-					if (formattedForTrackbarCurrentUserValues[(int)direction] == 0)
+					if (formattedForTrackbarCurrentUserValues[direction] == 0)
 						{
 							this.labelDashMotorDirection.Text = "Motor Direction: Normal";
 						}
 					else
 					{
 						this.labelDashMotorDirection.Text = "Motor Direction: Reverse";
-						formattedForTrackbarCurrentUserValues[(int)direction] = 1;
+						formattedForTrackbarCurrentUserValues[direction] = 1;
 					}
 				}
 				else
 				{
 					// The raw byte is copied without any range check.
-					formattedForTrackbarCurrentUserValues[(int)unknown_11] = (int)valuesFromESC_FR1[(int)unknown_11];
+					formattedForTrackbarCurrentUserValues[unknown_11] = valuesFromESC_FR1[unknown_11];
 					this.labelDashMotorDirection.Text = "Motor Direction: Normal";
 				}
 			}
@@ -653,8 +653,8 @@ namespace SelnoMex
 					convertedVal = 1;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)drag_brake] = convertedVal;
-				this.labelDashDragBrake.Text = "Drag Brake " + this.formattedForTrackbarCurrentUserValues[(int)drag_brake];
+				formattedForTrackbarCurrentUserValues[drag_brake] = convertedVal;
+				this.labelDashDragBrake.Text = "Drag Brake " + this.formattedForTrackbarCurrentUserValues[drag_brake];
 			}
 			catch
 			{
@@ -686,7 +686,7 @@ namespace SelnoMex
 				{
 					// This firmware path is chosen by version alone, whatever the model, and the
 					// helper's result is clamped to POWER_DELAY_MIN..POWER_DELAY_MAX.
-					convertedVal_PD280 = lookupGuiValueForPowerDelay293_30slider(valuesFromESC_FR1[(int)punch_control]);
+					convertedVal_PD280 = lookupGuiValueForPowerDelay293_30slider(valuesFromESC_FR1[punch_control]);
 					if (convertedVal_PD280 > POWER_DELAY_MAX)
 					{
 						convertedVal_PD280 = POWER_DELAY_MAX;
@@ -696,7 +696,7 @@ namespace SelnoMex
 						convertedVal_PD280 = POWER_DELAY_MIN;
 					}
 					
-					formattedForTrackbarCurrentUserValues[(int)punch_control] = convertedVal_PD280;
+					formattedForTrackbarCurrentUserValues[punch_control] = convertedVal_PD280;
 					// The clamped delay is also kept in lblPOWERDELAY280 alongside the tracked
 					// slider value.
 					this.lblPOWERDELAY280 = convertedVal_PD280;
@@ -707,7 +707,7 @@ namespace SelnoMex
 					}
 					else
 					{
-						this.labelDashCurrentLimit.Text = "Power Delay: " + this.formattedForTrackbarCurrentUserValues[(int)punch_control];
+						this.labelDashCurrentLimit.Text = "Power Delay: " + this.formattedForTrackbarCurrentUserValues[punch_control];
 					}
 				}
 				else
@@ -724,22 +724,22 @@ namespace SelnoMex
 						{
 							// Firmware 291 has its own lookup table; any other firmware from 254
 							// upward uses the current-limit table.
-							convertedVal = lookupGuiValueForTimeMPI291_10slider(valuesFromESC_FR1[(int)punch_control]);
+							convertedVal = lookupGuiValueForTimeMPI291_10slider(valuesFromESC_FR1[punch_control]);
 						}
 						else if(checkver >= 254)
 						{
-							convertedVal = lookupGuiValueForCurrentLimit_10slider(valuesFromESC_FR1[(int)punch_control]);
+							convertedVal = lookupGuiValueForCurrentLimit_10slider(valuesFromESC_FR1[punch_control]);
 						}
 						else
 						{
 							// Older firmware converts bytes below 32 linearly; bytes of 32 or more
 							// take CLDEFAULT instead.
-							if(System.Convert.ToInt16(valuesFromESC_FR1[(int)punch_control]) < 32)
+							if(System.Convert.ToInt16(valuesFromESC_FR1[punch_control]) < 32)
 							{
 								// (byte - 4) * 0.25, rounded half to even. For example, 24 gives
 								// 5, 6 gives 0.5 which rounds to 0, and 0 gives -1 before the
 								// clamp below.
-								convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[(int)punch_control] - 4) * 2.5 / 10);
+								convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[punch_control] - 4) * 2.5 / 10);
 							}
 							else
 							{
@@ -752,19 +752,19 @@ namespace SelnoMex
 						int checkver = System.Convert.ToInt16(this.strdeviceVersion);
 						if(checkver == 291)
 						{
-							convertedVal = lookupGuiValueForRX8TimeMPI291_10slider(valuesFromESC_FR1[(int)punch_control]);
+							convertedVal = lookupGuiValueForRX8TimeMPI291_10slider(valuesFromESC_FR1[punch_control]);
 						}
 						else if(checkver >= 254)
 						{
-							convertedVal = lookupGuiValueForRX8CurrentLimit_10slider(valuesFromESC_FR1[(int)punch_control]);
+							convertedVal = lookupGuiValueForRX8CurrentLimit_10slider(valuesFromESC_FR1[punch_control]);
 						}
 						else
 						{
 							// This group uses the same formula, but it applies to bytes up to 63.
 							// For example, 63 gives 14.75, which rounds to 15 before the clamp.
-							if(System.Convert.ToInt16(valuesFromESC_FR1[(int)punch_control]) < 64)
+							if(System.Convert.ToInt16(valuesFromESC_FR1[punch_control]) < 64)
 							{
-								convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[(int)punch_control] - 4) * 2.5 / 10);
+								convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[punch_control] - 4) * 2.5 / 10);
 							}
 							else
 							{
@@ -775,7 +775,7 @@ namespace SelnoMex
 					else
 					{
 					   // Models not listed always use the linear formula, on any firmware.
-					   convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[(int)punch_control] - 4) * 2.5 / 10);
+					   convertedVal = System.Convert.ToInt16((valuesFromESC_FR1[punch_control] - 4) * 2.5 / 10);
 					}
 					
 					//catch bad settings
@@ -790,7 +790,7 @@ namespace SelnoMex
 					
 					// The value stored here is already clamped to CLMIN..CLMAX by the two checks
 					// above.
-					formattedForTrackbarCurrentUserValues[(int)punch_control] = convertedVal;
+					formattedForTrackbarCurrentUserValues[punch_control] = convertedVal;
 					// Reaching CLMAX is shown as the limit being off rather than as a number.
 					if(convertedVal == CLMAX)
 					{
@@ -798,7 +798,7 @@ namespace SelnoMex
 					}
 					else
 					{
-						this.labelDashCurrentLimit.Text = "Power Limit: " + this.formattedForTrackbarCurrentUserValues[(int)punch_control];
+						this.labelDashCurrentLimit.Text = "Power Limit: " + this.formattedForTrackbarCurrentUserValues[punch_control];
 					}
 				}
 			}
@@ -841,9 +841,9 @@ namespace SelnoMex
 					pretunedVal2 = THMIN;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)fore_throttle_profile] = pretunedVal;
-				formattedForTrackbarCurrentUserValues[(int)rev_throttle_profile] = pretunedVal2;
-				this.labelDashThrottleProfile.Text = "Throttle Profile: " + this.formattedForTrackbarCurrentUserValues[(int)fore_throttle_profile];
+				formattedForTrackbarCurrentUserValues[fore_throttle_profile] = pretunedVal;
+				formattedForTrackbarCurrentUserValues[rev_throttle_profile] = pretunedVal2;
+				this.labelDashThrottleProfile.Text = "Throttle Profile: " + this.formattedForTrackbarCurrentUserValues[fore_throttle_profile];
 			}
 			catch
 			{
@@ -864,24 +864,24 @@ namespace SelnoMex
 			try
 			{
 				if (valuesFromESC_FR1[radio_19] >= 0 && valuesFromESC_FR1[radio_19] <= 255)
-					formattedForTrackbarCurrentUserValues[(int)radio_19] = (int)valuesFromESC_FR1[radio_19];
+					formattedForTrackbarCurrentUserValues[radio_19] = valuesFromESC_FR1[radio_19];
 				else
-					formattedForTrackbarCurrentUserValues[(int)radio_19] = MIN_COUNT_HI_DEF;
+					formattedForTrackbarCurrentUserValues[radio_19] = MIN_COUNT_HI_DEF;
 
 				if (valuesFromESC_FR1[radio_20] >= 0 && valuesFromESC_FR1[radio_20] <= 255)
-					formattedForTrackbarCurrentUserValues[(int)radio_20] = (int)valuesFromESC_FR1[radio_20];
+					formattedForTrackbarCurrentUserValues[radio_20] = valuesFromESC_FR1[radio_20];
 				else
-					formattedForTrackbarCurrentUserValues[(int)radio_20] = MIN_COUNT_LO_DEF;
+					formattedForTrackbarCurrentUserValues[radio_20] = MIN_COUNT_LO_DEF;
 
 				if (valuesFromESC_FR1[radio_21] >= 0 && valuesFromESC_FR1[radio_21] <= 255)
-					formattedForTrackbarCurrentUserValues[(int)radio_21] = (int)valuesFromESC_FR1[radio_21];
+					formattedForTrackbarCurrentUserValues[radio_21] = valuesFromESC_FR1[radio_21];
 				else
-					formattedForTrackbarCurrentUserValues[(int)radio_21] = MAX_COUNT_HI_DEF;
+					formattedForTrackbarCurrentUserValues[radio_21] = MAX_COUNT_HI_DEF;
 
 				if (valuesFromESC_FR1[radio_22] >= 0 && valuesFromESC_FR1[radio_22] <= 255)
-					formattedForTrackbarCurrentUserValues[(int)radio_22] = (int)valuesFromESC_FR1[radio_22];
+					formattedForTrackbarCurrentUserValues[radio_22] = valuesFromESC_FR1[radio_22];
 				else
-					formattedForTrackbarCurrentUserValues[(int)radio_22] = MAX_COUNT_LO_DEF;
+					formattedForTrackbarCurrentUserValues[radio_22] = MAX_COUNT_LO_DEF;
 			}
 			catch
 			{
@@ -908,8 +908,8 @@ namespace SelnoMex
 					convertedVal = NWMAX;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)center_pad] = convertedVal;
-				this.labelDashNeutralWidth.Text = "Neutral Width: " + this.formattedForTrackbarCurrentUserValues[(int)center_pad];
+				formattedForTrackbarCurrentUserValues[center_pad] = convertedVal;
+				this.labelDashNeutralWidth.Text = "Neutral Width: " + this.formattedForTrackbarCurrentUserValues[center_pad];
 			}
 			catch
 			{
@@ -943,8 +943,8 @@ namespace SelnoMex
 					convertedVal = PCMIN;
 				}
 
-				formattedForTrackbarCurrentUserValues[(int)anti_drag_max] = convertedVal;
-				this.labelDashPushControl.Text = "Push Control: " + this.formattedForTrackbarCurrentUserValues[(int)anti_drag_max];
+				formattedForTrackbarCurrentUserValues[anti_drag_max] = convertedVal;
+				this.labelDashPushControl.Text = "Push Control: " + this.formattedForTrackbarCurrentUserValues[anti_drag_max];
 			}
 			catch
 			{
@@ -993,19 +993,19 @@ namespace SelnoMex
 				checkBoxSensoredOnly.Enabled = false;
 				checkBoxRX8sensored.Enabled = false;
 				checkBoxDualDriveMode.Enabled = false;
-				formattedForTrackbarCurrentUserValues[(int)sensor_run_only_custom_1] = (int)valuesFromESC_FR1[(int)sensor_run_only_custom_1];
-				formattedForTrackbarCurrentUserValues[(int)sensor_run_only_custom_2] = (int)valuesFromESC_FR1[(int)sensor_run_only_custom_2];
+				formattedForTrackbarCurrentUserValues[sensor_run_only_custom_1] = valuesFromESC_FR1[sensor_run_only_custom_1];
+				formattedForTrackbarCurrentUserValues[sensor_run_only_custom_2] = valuesFromESC_FR1[sensor_run_only_custom_2];
 				// lblSO and lblSO2 mirror the tracked values. The branches below reset them to 0
 				// only for bytes other than 0 and 1.
-				lblSO = formattedForTrackbarCurrentUserValues[(int)sensor_run_only_custom_1];
-				lblSO2 = formattedForTrackbarCurrentUserValues[(int)sensor_run_only_custom_2];
+				lblSO = formattedForTrackbarCurrentUserValues[sensor_run_only_custom_1];
+				lblSO2 = formattedForTrackbarCurrentUserValues[sensor_run_only_custom_2];
 				// When the timing profile byte is TPROMAX - 1, the mode comes from custom_1: 1
 				// means sensored only, anything else means dual drive.
-				if (valuesFromESC_FR1[(int)timing_profile] == TPROMAX - 1)
+				if (valuesFromESC_FR1[timing_profile] == TPROMAX - 1)
 				{
 					
 					showSensoredDialog = false;
-					if (valuesFromESC_FR1[(int)sensor_run_only_custom_1] == 1)
+					if (valuesFromESC_FR1[sensor_run_only_custom_1] == 1)
 					{
 						suppressCheckboxEvent = true;
 						this.checkBoxSensoredOnly.Checked = true;
@@ -1013,7 +1013,7 @@ namespace SelnoMex
 						this.checkBoxDualDriveMode.Checked = false;
 						this.labelDashSensoredOnly.Text = "Drive Mode: Sensored Only";
 					}
-					else if (valuesFromESC_FR1[(int)sensor_run_only_custom_1] == 0)
+					else if (valuesFromESC_FR1[sensor_run_only_custom_1] == 0)
 					{
 						suppressCheckboxEvent = true;
 						this.checkBoxSensoredOnly.Checked = false;
@@ -1032,12 +1032,12 @@ namespace SelnoMex
 						this.labelDashSensoredOnly.Text = "Drive Mode: Dual Drive";
 					}
 				}
-				else if (valuesFromESC_FR1[(int)timing_profile] == TPROMAX)
+				else if (valuesFromESC_FR1[timing_profile] == TPROMAX)
 				{
 					// When the timing profile byte is TPROMAX, the mode comes from custom_2. Since
 					// custom_2 was set to 0 above, this path takes the dual drive branch.
 					showSensoredDialog = false;
-					if (valuesFromESC_FR1[(int)sensor_run_only_custom_2] == 1)
+					if (valuesFromESC_FR1[sensor_run_only_custom_2] == 1)
 					{
 						suppressCheckboxEvent = true;
 						this.checkBoxSensoredOnly.Checked = true;
@@ -1045,7 +1045,7 @@ namespace SelnoMex
 						this.checkBoxDualDriveMode.Checked = false;
 						this.labelDashSensoredOnly.Text = "Drive Mode: Sensored Only";
 					}
-					else if (valuesFromESC_FR1[(int)sensor_run_only_custom_2] == 0)
+					else if (valuesFromESC_FR1[sensor_run_only_custom_2] == 0)
 					{
 						suppressCheckboxEvent = true;
 						this.checkBoxSensoredOnly.Checked = false;
@@ -1068,9 +1068,9 @@ namespace SelnoMex
 				{
 					// For any other timing profile the checkboxes and label keep their current
 					// state, and only lblSO and lblSO2 are reset.
-					if (valuesFromESC_FR1[(int)sensor_run_only_custom_1] < 0 || valuesFromESC_FR1[(int)sensor_run_only_custom_1] > 1)
+					if (valuesFromESC_FR1[sensor_run_only_custom_1] < 0 || valuesFromESC_FR1[sensor_run_only_custom_1] > 1)
 						lblSO = 0;
-					if (valuesFromESC_FR1[(int)sensor_run_only_custom_2] < 0 || valuesFromESC_FR1[(int)sensor_run_only_custom_2] > 1)
+					if (valuesFromESC_FR1[sensor_run_only_custom_2] < 0 || valuesFromESC_FR1[sensor_run_only_custom_2] > 1)
 						lblSO2 = 0;
 				}
 			}
