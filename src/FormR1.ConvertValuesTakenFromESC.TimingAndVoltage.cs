@@ -477,9 +477,9 @@ namespace SelnoMex
 					
 					if (calcTest2 <= MAX_TURBO_RAMP && calcTest2 >= MIN_TURBO_RAMP)		
 					{
-						this.numericUpDownTurboRamp.Value = (decimal)(calcTest2);
+						this.numericUpDownTurboRamp.Value = calcTest2;
 						this.labelDashTurboRamp.Text = this.numericUpDownTurboRamp.Value.ToString();
-						this.lblTR2 = (decimal) (calcTest2);
+						this.lblTR2 = calcTest2;
 					}
 					else
 					{
@@ -558,7 +558,7 @@ namespace SelnoMex
 					}
 					if (calcTest2 <= MAX_TURBO_RAMP && calcTest2 >= MIN_TURBO_RAMP)		
 					{
-						this.lblTR2 = (decimal) (calcTest2);
+						this.lblTR2 = calcTest2;
 					}
 					else
 					{
