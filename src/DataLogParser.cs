@@ -398,6 +398,7 @@ namespace SelnoMex
 			try
 			{
 				_commDev.EraseLoggedData();
+				_currentTaskString = "Ready...";
 			}
 			catch(Exception ee)
 			{
@@ -408,13 +409,8 @@ namespace SelnoMex
 				}
 				MessageBox.Show(this, "Error while erasing logged data:\n\n" + ee.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				_currentTaskString = "Error Erasing Logged Data";
-				_maxSteps =	100;
-				_currentStep = 0;
-				this.Invoke(new MethodInvoker(this.UpdateGUI));
-				return;
 			}
 
-			_currentTaskString = "Ready...";
 			_maxSteps =	100;
 			_currentStep = 0;
 			this.Invoke(new MethodInvoker(this.UpdateGUI));

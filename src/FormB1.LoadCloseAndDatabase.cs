@@ -342,7 +342,6 @@ namespace SelnoMex
 					appversion = dataReader.GetInt32(0);
 				}
 				dataReader.Close();
-				cnConnection.Close();
 			}
 			catch (Exception e)
 			{
@@ -391,7 +390,6 @@ namespace SelnoMex
 					recordcount++;
 				}
 				dataReader.Close();
-				cnConnection.Close();
 			}
 			catch (Exception e)
 			{

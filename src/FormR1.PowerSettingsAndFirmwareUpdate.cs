@@ -737,8 +737,6 @@ namespace SelnoMex
 				textBoxVersionType.DataBindings.Add("Text", dset.Tables["Firmware"], "release_version");
 
 				textBoxDefaultKey.DataBindings.Add("Text",dset.Tables["Firmware"], "default_key");
-
-				myConn.Close();
 			}
 			catch(System.Data.OleDb.OleDbException E)
 			{
