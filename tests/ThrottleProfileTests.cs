@@ -186,7 +186,7 @@ namespace SelnoMex.Tests
 		}
 
 		[Test]
-		public void CustomCurveBelow276IsMovedWithTheMouseAndSavedToAndLoadedFromATtpFile()
+		public void CustomCurveBelow276IsMovedWithTheMouseSavedToAndLoadedFromATtpFileAndKeptWhileAnotherProfileIsShown()
 		{
 			FormR1 form = StartR1("R2TM272");
 			DynamicCurveSettingComponent curves = Curves(form);
@@ -209,6 +209,12 @@ namespace SelnoMex.Tests
 			Click(form, "Load");
 			Assert.AreEqual(curve, graph.ControlPoints.DataStr);
 			Assert.IsTrue(form.Visible);
+
+			Slide(form, 5);
+			Slide(form, 6);
+			Assert.AreEqual(200, graph.ControlPoints.Data[128], 2, "C1 as edited");
+			Apply(form);
+			Assert.AreEqual(200, SimulatedController.Instance.Throttle[32], 2);
 		}
 
 		[Test]

@@ -184,16 +184,20 @@ namespace SelnoMex.CurveLib
 		}
 
 		/// <summary>
-		/// Swaps the working array for the built-in defaults and redraws profile DEF_TP (3) with
-		/// the slider moved to match. The assignment shares the array, so later writes through
-		/// _userTPVals land in defaultRSProfile itself. Any exception in the block is rethrown as a
-		/// new Exception whose message names this panel.
+		/// Swaps the working array for a copy of the built-in defaults, puts the built-in values
+		/// back into the tables and redraws profile DEF_TP (3) with the slider moved to match.
+		/// Any exception in the block is rethrown as a new Exception whose message names this panel.
 		/// </summary>
 		public override void LoadDefaults()
 		{
 			try
 			{
-				_userTPVals = defaultRSProfile;
+				_userTPVals = (byte[])defaultRSProfile.Clone();
+				// The parse leaves the tables' previous values in defaultRSProfile, so it is
+				// refilled from the copy.
+				ParseThrottleProfileValues(_userTPVals);
+				defaultRSProfile = (byte[])_userTPVals.Clone();
+				_currentTP = DEF_TP;
 				UpdateThrottleProfileGUI(DEF_TP);
                 
 				trackbarThrottlePro.Value = DEF_TP;
@@ -575,11 +579,14 @@ namespace SelnoMex.CurveLib
         private delegate void refresh_delegate();
 
 		/// <summary>
-		/// Every slider move redraws the chosen profile and passes its number to the curve.
+		/// Every slider move first copies the curve back into the profile it showed, then redraws
+		/// the chosen profile and passes its number to the curve.
 		/// </summary>
 		private void trackbarThrottlePro_Scroll(object sender, EventArgs e)
 		{
             int val = trackbarThrottlePro.Value;
+            UpdateTPArray(_currentTP);
+            _currentTP = val;
             UpdateThrottleProfileGUI(val);
             SetCurrentTP();
 		}
@@ -777,8 +784,8 @@ namespace SelnoMex.CurveLib
 		private void UpdateTPArray(int currTP)
 		{
 			// Copies the curve's current values back into the table and array slot for currTP,
-			// keeping every fourth value as the redraw does. On drag firmware profiles 6 and 7 are
-			// skipped, since their bytes were copied unchanged and the curve is hidden for them.
+			// keeping every fourth value as the redraw does. Profiles 6 and 7 are skipped where the
+			// redraw copied their bytes unchanged and hid the curve for them.
 			byte[] guiVals;
             
 			switch (currTP)
@@ -820,7 +827,7 @@ namespace SelnoMex.CurveLib
 
 				case 6:
 
-					if (_isDragFirmware) //(RS2d and RS1c)
+					if (_isDragFirmware || Convert.ToInt16(strdeviceVersion) >= 276) //(RS2d and RS1c)
 					{ }
 					else
 					{

@@ -3,7 +3,7 @@
  * the point string of a DynamicCurveDrag graph. The constructor splits the incoming array into
  * eight 64-byte blocks (six curve tables, then Y and X point data) and pushes the point data into
  * the graph. UpdateThrottleProfileGUI then builds the graph's DataStr, samples every fourth graph
- * value back into the block for _currentTP, and copies the point data to offsets 0x180 and 0x1C0.
+ * value back into the profile's block, and copies the point data to offsets 0x180 and 0x1C0.
  * Button handlers forward to the graph, flag the file label as changed and invalidate it; Export
  * and Import write or read one DataStr line of a .ctc file while the form from the state manager
  * is hidden. Done runs UpdateTPArray, hands _userTPVals to that form and closes it.
@@ -211,8 +211,8 @@ namespace SelnoMex.CurveLib
 		//Return index of current throttle profile
 		public override int GetCurrentTP()
 		{
-			// Reads the trackbar, not the _currentTP field, so the two can differ after
-			// LoadDefaults.
+			// Reads the trackbar, not the _currentTP field; only the hidden trackbar's Scroll
+			// could move one without the other.
 			return trackbarThrottlePro.Value;
 		}
 
@@ -314,9 +314,13 @@ namespace SelnoMex.CurveLib
 		{
 			try
 			{
-				// Assigns the array itself rather than a copy, so later writes into _userTPVals
-				// also change defaultRSProfile.
-				_userTPVals = defaultRSProfile;
+				// Works on a copy, so later writes into _userTPVals leave defaultRSProfile as it is.
+				// The parse puts the built-in values back into the tables and point blocks and
+				// leaves their previous values in defaultRSProfile, so it is refilled from the copy.
+				_userTPVals = (byte[])defaultRSProfile.Clone();
+				ParseThrottleProfileValues(_userTPVals);
+				defaultRSProfile = (byte[])_userTPVals.Clone();
+				_currentTP = DEF_TP;
 				// Rebuilds the curve before the trackbar moves; setting Value from code does not
 				// raise Scroll, so the GUI update and SetCurrentTP are called here directly.
 				UpdateThrottleProfileGUI(DEF_TP);
@@ -1238,20 +1242,20 @@ namespace SelnoMex.CurveLib
 					buttonLoad.Enabled = true;
 					break;
 					
-				// Every other profile is rebuilt the same way from RSprofile6, but Import is
-				// disabled.
+				// Every other profile is rebuilt the same way as profile DEF_TP (3), the one
+				// UpdateTPArray writes back for them, but Import is disabled.
 				default:
 					
 					// Get non-pointed GUI Curve Data
 					xdata = pbCurveImage.ControlPointsDrag.XData;
 					ydata = pbCurveImage.ControlPointsDrag.YData;
 					// Update the GUI profile representation
-					result = this.ConvertThrottleValuesToPoints(RSprofile6, xdata, ydata);
+					result = this.ConvertThrottleValuesToPoints(RSprofile3, xdata, ydata);
 					pbCurveImage.ControlPointsDrag.DataStr = result;
 					// Get Current GUI point definition
 					currTPVals = pbCurveImage.ControlPointsDrag.Data;
 					// Convert The Points To ESC Throttle Points
-					RSprofile6 = this.ConvertGUIValuesToESCValues(currTPVals, currTP);
+					RSprofile3 = this.ConvertGUIValuesToESCValues(currTPVals, DEF_TP);
 					// Load The X-Y Values From the GUI
 					this.AddXYValuesToESCValues(ydata, xdata);
 							
@@ -1472,9 +1476,9 @@ namespace SelnoMex.CurveLib
 			// Starting at 4 makes the first byte count, so bytes 0, 4, 8 and so on are taken: 256
 			// graph values give 64 ESC values.
 			int counter = 4;
-			// The block comes from the _currentTP field: for profile 6 the offset is 5 * 64 = 320,
-			// so bytes 320 to 383 are written.
-			int offset = (_currentTP-1) * divider;
+			// The block comes from currentTP: for profile 6 the offset is 5 * 64 = 320, so bytes
+			// 320 to 383 are written.
+			int offset = (currentTP-1) * divider;
 			xdata = pbCurveImage.ControlPointsDrag.XData;
 			
 			byte[] escVal = new byte[divider];
