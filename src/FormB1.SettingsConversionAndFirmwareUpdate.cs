@@ -405,8 +405,8 @@ namespace SelnoMex
 		}
 
 		/// <summary>
-		/// Only versions above 210 store the brake minimum, as three times lblBR_M (10 gives 30),
-		/// with 30 as the fallback above 90. Lower versions only restore unknown_19 from defaults.
+		/// From version 42, BX1T and B1R2 store the brake minimum, as three times lblBR_M (10 gives
+		/// 30), with 30 as the fallback above 90. Others only restore unknown_19 from defaults.
 		/// Like the other helpers, it edits vals in place.
 		/// </summary>
 		private byte [] ConvertValuesToGiveToESC_Brake_Minimum (byte[] vals)
@@ -417,7 +417,7 @@ namespace SelnoMex
 			try
 			{
 				int a = Convert.ToInt16(strdeviceVersion);
-				if (a > 210)
+				if (a >= 42 && (this.strdeviceType == "BX1T" || this.strdeviceType == "B1R2"))
 				{
 					Int64	tmp = Convert.ToInt16((lblBR_M * 3)); 
 					Byte tmpByte = (Byte)tmp; 
@@ -846,8 +846,7 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Same scheme for the brake minimum, using BMINMAX, BRMINDEFAULT and BMINMIN and copying
-		/// the result into lblBR_M. This read side gates on version 42, while the write side stores
-		/// the value only above version 210.
+		/// the result into lblBR_M.
 		/// </summary>
 		private void ConvertValuesTakenFromESC_Brake_Minimum (byte[] vals)
 		{

@@ -132,9 +132,8 @@ namespace SelnoMex
 		/// <summary>
 		/// Shows the settings the controller's software holds, following the version tests of the
 		/// conversions (FormB1.SettingsConversionAndFirmwareUpdate.cs): voltage cutoff from 45,
-		/// reverse type on B1R0 and BX1T, throttle minimum from 42 on BX1T and B1R2, brake minimum
-		/// above 210 on those two, active drag from 42, cell count and per cell voltage from 45 on
-		/// BX1T.
+		/// reverse type on B1R0 and BX1T, throttle minimum and brake minimum from 42 on BX1T and
+		/// B1R2, active drag from 42, cell count and per cell voltage from 45 on BX1T.
 		/// </summary>
 		private void HideOrShowControlsForCurrentVersion(int version)
 		{
@@ -143,7 +142,7 @@ namespace SelnoMex
 			ShowControls(version >= 45, trackBarVoltageCutoff, labelVoltageCutoff, labelVoltageCutoffLED, upbutton5, downbutton5);
 			ShowControls(!strdeviceType.Equals("B1R2"), trackBarReverseType, labelReverseType, labelReverseTypeLED, upbutton4b, downbutton4b);
 			ShowControls(version >= 42 && bx1tOrB1r2, trackBarThrottleMinimum, labelThrottleMinimum, labelThrottleMinimumLED, upbuttonThrottleMinimum, downbuttonThrottleMinimum);
-			ShowControls(version > 210 && bx1tOrB1r2, trackBarBrakeMinimum, labelBrakeMinimum, labelBrakeMinimumLED, upbuttonBrakeMinimum, downbuttonBrakeMinimum);
+			ShowControls(version >= 42 && bx1tOrB1r2, trackBarBrakeMinimum, labelBrakeMinimum, labelBrakeMinimumLED, upbuttonBrakeMinimum, downbuttonBrakeMinimum);
 			ShowControls(version >= 42, checkBoxActiveDrag);
 			ShowControls(version >= 45 && strdeviceType.Equals("BX1T"), trackBarCellCount, labelCellCount, labelCellCountLED, upbuttonCellCount, downbuttonCellCount, numericUpDownPerCellVoltage, label2);
 		}

@@ -76,7 +76,7 @@ namespace SelnoMex.Tests
 
 			using (AnswerNotices())
 				Click(form, "Apply");
-			CollectionAssert.AreEqual(new byte[] { 85, 2, 51, 51, 1, 44, 230, 155, 37, 5, 3, 0, 6, 148, 8, 248, 11, 93, 68, 7, 1, 172, 2, 6 }, Image);
+			CollectionAssert.AreEqual(new byte[] { 85, 2, 51, 51, 1, 44, 230, 155, 37, 5, 3, 0, 6, 148, 8, 248, 11, 93, 68, 6, 1, 172, 2, 6 }, Image);
 
 			Press(form, "downbutton1");
 			Click(form, "Get Current Values");
@@ -152,7 +152,7 @@ namespace SelnoMex.Tests
 		/// <summary>
 		/// One image read (when the window opens) and written back (Apply, keeping the calibration) by
 		/// each version branch of the conversions: throttle minimum (byte 23) up to 32, 33-41, from 42
-		/// on BX1T/B1R2 or raw on B1R0; brake minimum (19) written above 210; active drag (20) from 42;
+		/// on BX1T/B1R2 or raw on B1R0; brake minimum (19) from 42 on BX1T/B1R2; active drag (20) from 42;
 		/// per cell voltage (21) read from 44 and written from 45 on BX1T; voltage cutoff (4, 5) from
 		/// 45; reverse type (1) fixed on B1R2.
 		/// </summary>
@@ -166,9 +166,9 @@ namespace SelnoMex.Tests
 				Tuple.Create("B1R0032", "15", "30", false, 3.2m, new[] { 4, 0, 5, 0, 19, 7, 20, 252, 23, 219 }),
 				Tuple.Create("B1R0033", "15", "30", false, 3.2m, new[] { 4, 0, 5, 0, 19, 7, 20, 252, 23, 45 }),
 				Tuple.Create("B1R0042", "15", "30", true, 3.2m, new[] { 4, 0, 5, 0, 19, 7 }),
-				Tuple.Create("B1R2042", "5", "10", true, 3.2m, new[] { 1, 1, 4, 0, 5, 0, 19, 7 }),
-				Tuple.Create("BX1T044", "5", "10", true, 3.0m, new[] { 4, 0, 5, 0, 19, 7 }),
-				Tuple.Create("BX1T045", "5", "10", true, 3.0m, new[] { 19, 7 }),
+				Tuple.Create("B1R2042", "5", "10", true, 3.2m, new[] { 1, 1, 4, 0, 5, 0 }),
+				Tuple.Create("BX1T044", "5", "10", true, 3.0m, new[] { 4, 0, 5, 0 }),
+				Tuple.Create("BX1T045", "5", "10", true, 3.0m, new int[0]),
 				Tuple.Create("BX1T212", "5", "10", true, 3.0m, new int[0]),
 			};
 			foreach (var c in cases)
