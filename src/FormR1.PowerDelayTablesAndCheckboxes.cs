@@ -1176,9 +1176,8 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Changes only the low bits of the variable_brake slot, so any other value packed into
-        /// that slot is kept or masked as shown. It records the enable state separately in
-        /// lblVBF_EN.
+        /// Changes only bit 0, the enable bit, of the variable_brake slot, so the other fields
+        /// packed into that slot are kept. It records the enable state separately in lblVBF_EN.
         /// </summary>
         private void checkBoxVariableBrakeEnable_CheckedChanged(Object sender, EventArgs e)
         {
@@ -1187,17 +1186,15 @@ namespace SelnoMex
 
             if (checkBoxVariableBrakeEnable.Checked == false)
             {
-                // Masking with 0b11111111 keeps the low eight bits and drops anything above them.
-                // For example, 0x1A5 becomes 0xA5.
-                temp16 = (formattedForTrackbarCurrentUserValues[variable_brake] & 0b11111111);
+                // Masking with 0b11111110 clears bit 0. For example, 0xA5 becomes 0xA4.
+                temp16 = (formattedForTrackbarCurrentUserValues[variable_brake] & 0b11111110);
                 formattedForTrackbarCurrentUserValues[variable_brake] = temp16;
                 lblVBF_EN = 0;
             }
             else
             {
-                // Masking with 0b11111110 keeps bits 1–7 and clears bit 0 and everything above bit
-                // 7. For example, 0x1A5 becomes 0xA4.
-                temp16 = (formattedForTrackbarCurrentUserValues[variable_brake] & 0b11111110);
+                // OR with 0b00000001 sets bit 0. For example, 0xA4 becomes 0xA5.
+                temp16 = (formattedForTrackbarCurrentUserValues[variable_brake] | 0b00000001);
                 formattedForTrackbarCurrentUserValues[variable_brake] = temp16;
                 lblVBF_EN = 1;
             }
@@ -1262,10 +1259,10 @@ namespace SelnoMex
             }
             else
             {
-                // At 208 or later, checking sets only lblONES. The shared-array slot is not
-                // written in this branch.
+                // At 208 or later, checking sets both the shared-array slot and lblONES.
                 if (version_check >= 208)
                 {
+                    formattedForTrackbarCurrentUserValues[one_cell_mode] = 1;
                     lblONES = 1;
                 }
                 else
