@@ -91,8 +91,8 @@ namespace SelnoMex {
 		/// update or the form closes. Without the database, older firmware forces a close and
 		/// compatible firmware keeps adjustments while updates are disabled. For example, a version
 		/// string of "250" with the database available goes straight to GetInfoFromDB and
-		/// PopulateControlsWithESCvalues. Any exception ends in the same adjustments-only message,
-		/// and no controls are populated.
+		/// PopulateControlsWithESCvalues. Any exception ends in a notice with its message, and no
+		/// further controls are populated.
 		/// </summary>
 		void FormR1_Load(object sender, System.EventArgs e) {
 			string dialogResult;
@@ -257,11 +257,9 @@ namespace SelnoMex {
 					}   
 				}
 
-			} catch {
-				// This box and its text are the same ones used for a compatible controller with no
-				// database. A failure anywhere in the load sequence therefore looks like a
-				// database failure to the user.
-				string dialogResult1 = CustomMessageBox.MyMessageBox.ShowBox(6, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
+			} catch (Exception ex) {
+				// A failure anywhere in the load sequence is shown with its own message.
+				string dialogResult1 = CustomMessageBox.MyMessageBox.ShowBox(6, "Error: " + ex.Message, 255, 0, 0);
 			}
 		}
 

@@ -184,6 +184,15 @@ namespace SelnoMex.Tests
 		}
 
 		[Test]
+		public void AFailedLoadShowsItsError()
+		{
+			AnswerBoxes();
+			Start<FormR1>("R2TM2x6");
+			Assert.IsTrue(Seen("Error: "));
+			Assert.IsFalse(Seen("ENABLED: Adjustments"));
+		}
+
+		[Test]
 		public void OlderThan208IsSavedThenUpdated()
 		{
 			string setup = Path.Combine(CommDeviceTests.NewFolder(), "before.car");
